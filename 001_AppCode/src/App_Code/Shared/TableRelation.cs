@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+public class TableRelationCollection
+{
+    public TableRelationCollection()
+	{
+	}
+
+    public List<TableRelation> getData()
+    {
+        List<TableRelation> list = new List<TableRelation>();
+
+        return list;
+
+    }
+
+}

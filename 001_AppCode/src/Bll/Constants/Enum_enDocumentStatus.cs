@@ -1,0 +1,12 @@
+namespace EVVOZO.Bll
+{
+    public enum enDocumentStatus
+    {
+        DRAFT
+        , REVIEW
+        , APPROVAL
+        , PENDING
+        , APPROVED
+        , ARCHIVED
+    }
+}

@@ -1,0 +1,12 @@
+namespace EVVOZO.Bll
+{
+    public enum enLoginFailTypes
+    {
+        none,
+        alreadyLoggedIn,
+        licenseInUse,
+        lockedOut,
+        invalidLogin,
+        invalidTimeSpan
+    }
+}

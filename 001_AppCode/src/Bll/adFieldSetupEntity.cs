@@ -1,0 +1,31 @@
+using System.Web;
+using System.Security.Cryptography;
+using MySql.Data;
+using System.Web.Services;
+using System.Data.Common;
+using System.Web.Services.Description;
+using System.Net.Mail;
+using EVVOZO.Dal;
+
+namespace EVVOZO.Bll
+{
+   /// <summary>
+   /// Extends the adFieldSetup class.
+   /// 
+   /// This class manipulates the adFieldSetup object.  It is the middle man between the 
+   /// presentation and data tier.  The reason the following methods are included in this 
+   /// class and not the adFieldSetup class is because they reference the presentation tier.
+   /// We want the database tier to be self-contained and autonomous as well.
+   /// </summary>
+   /// <remarks>
+   /// table:		adFieldSetup
+   /// class:		adFieldSetupEntity
+   ///</remarks>
+	public class adFieldSetupEntity:adFieldSetup
+	{
+      //Used to load data from the database
+      public adFieldSetupEntity(int fieldID):base(fieldID){}
+      //Used to save a new record into the database
+      public adFieldSetupEntity():base(){}
+	}//end of class
+}//end of namespace

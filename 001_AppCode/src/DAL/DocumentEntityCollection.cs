@@ -1,0 +1,7 @@
+public class DocumentEntityCollection : EVVOZO.Dal.DocumentsCollection
+{
+    public DocumentEntityCollection()
+    {
+       
+    }
+}

@@ -1,0 +1,10 @@
+using EVVOZO.Dal;
+
+	public class JobTitlesCollection : GroupsCollection
+	{
+
+		public JobTitlesCollection() : base()
+		{
+			this.groupTypeID = 2;
+		}
+    }

@@ -1,0 +1,15 @@
+namespace EVVOZO.Bll
+{
+    public enum enDocumentAssignmentType
+    {
+        REVIEWER
+        , APPROVER
+        , REQUIREDREADER
+        , ALLOWEDREADER
+        , COMMENTER
+        , IN
+        , REVIEWERDONE
+        , APPROVERDONE
+        , READERDONE
+    }
+}

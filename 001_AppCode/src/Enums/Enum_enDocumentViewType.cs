@@ -1,0 +1,10 @@
+namespace EVVOZO.Bll
+{
+    public enum enDocumentViewType
+    {
+         PUBLIC
+        , PRIVATE
+        , SPECIFIED
+    }
+
+}

@@ -1,0 +1,858 @@
+using System;
+using System.Data;
+using System.Web;
+
+namespace EVVOZO.Dal
+{
+    public class CustomArrangeBy_Users_UserID
+    {
+        private bool CustomArrangeBy_customArrangeByIDChanged = false;
+        private bool CustomArrangeBy_givenNameChanged = false;
+        private bool CustomArrangeBy_level1Changed = false;
+        private bool CustomArrangeBy_level2Changed = false;
+        private bool CustomArrangeBy_level3Changed = false;
+        private bool CustomArrangeBy_userIDChanged = false;
+        private bool Users_alwaysApproverChanged = false;
+        private bool Users_alwaysReviewerChanged = false;
+        private bool Users_archivedChanged = false;
+        private bool Users_changePasswordAuthStringChanged = false;
+        private bool Users_customUniqueIDChanged = false;
+        private bool Users_dateFormatChanged = false;
+        private bool Users_dateImportedChanged = false;
+        private bool Users_defaultFilterChanged = false;
+        private bool Users_defaultSortChanged = false;
+        private bool Users_deletedChanged = false;
+        private bool Users_emailChanged = false;
+        private bool Users_failedLoginCtChanged = false;
+        private bool Users_failedLoginDateTimeChanged = false;
+        private bool Users_firstNameChanged = false;
+        private bool Users_inactiveChanged = false;
+        private bool Users_isApproverChanged = false;
+        private bool Users_isDocumentOwnerChanged = false;
+        private bool Users_isLoggedInChanged = false;
+        private bool Users_isReviewerChanged = false;
+        private bool Users_languageCodeChanged = false;
+        private bool Users_lastNameChanged = false;
+        private bool Users_lastPasswordUpdatedChanged = false;
+        private bool Users_lockoutChanged = false;
+        private bool Users_loggedInSessionIDChanged = false;
+        private bool Users_loginDateTimeChanged = false;
+        private bool Users_manualInputChanged = false;
+        private bool Users_middleNameChanged = false;
+        private bool Users_pageAccessDateTimeChanged = false;
+        private bool Users_passwordChanged = false;
+        private bool Users_reminderEmailSentChanged = false;
+        private bool Users_timeFormatChanged = false;
+        private bool Users_timeZoneChanged = false;
+        private bool Users_titleChangedChanged = false;
+        private bool Users_userIDChanged = false;
+        private bool Users_usernameChanged = false;
+        private EVVOZO.Bll.CustomArrangeByEntity _CustomArrangeBy;
+        private EVVOZO.Bll.UsersEntity _Users;
+
+        public int CustomArrangeBy_customArrangeByID
+        {
+            get { return _CustomArrangeBy.customArrangeByID; }
+            set {
+                _CustomArrangeBy.customArrangeByID = value;
+                CustomArrangeBy_customArrangeByIDChanged = true;
+            }
+        }
+
+        public string CustomArrangeBy_givenName
+        {
+            get { return _CustomArrangeBy.givenName; }
+            set {
+                _CustomArrangeBy.givenName = value;
+                CustomArrangeBy_givenNameChanged = true;
+            }
+        }
+
+        public string CustomArrangeBy_level1
+        {
+            get { return _CustomArrangeBy.level1; }
+            set {
+                _CustomArrangeBy.level1 = value;
+                CustomArrangeBy_level1Changed = true;
+            }
+        }
+
+        public string CustomArrangeBy_level2
+        {
+            get { return _CustomArrangeBy.level2; }
+            set {
+                _CustomArrangeBy.level2 = value;
+                CustomArrangeBy_level2Changed = true;
+            }
+        }
+
+        public string CustomArrangeBy_level3
+        {
+            get { return _CustomArrangeBy.level3; }
+            set {
+                _CustomArrangeBy.level3 = value;
+                CustomArrangeBy_level3Changed = true;
+            }
+        }
+
+        public int CustomArrangeBy_userID
+        {
+            get { return _CustomArrangeBy.userID; }
+            set {
+                _CustomArrangeBy.userID = value;
+                CustomArrangeBy_userIDChanged = true;
+            }
+        }
+
+        public bool Users_alwaysApprover
+        {
+            get { return _Users.alwaysApprover; }
+            set {
+                _Users.alwaysApprover = value;
+                Users_alwaysApproverChanged = true;
+            }
+        }
+
+        public bool Users_alwaysReviewer
+        {
+            get { return _Users.alwaysReviewer; }
+            set {
+                _Users.alwaysReviewer = value;
+                Users_alwaysReviewerChanged = true;
+            }
+        }
+
+        public bool Users_archived
+        {
+            get { return _Users.archived; }
+            set {
+                _Users.archived = value;
+                Users_archivedChanged = true;
+            }
+        }
+
+        public string Users_changePasswordAuthString
+        {
+            get { return _Users.changePasswordAuthString; }
+            set {
+                _Users.changePasswordAuthString = value;
+                Users_changePasswordAuthStringChanged = true;
+            }
+        }
+
+        public string Users_customUniqueID
+        {
+            get { return _Users.customUniqueID; }
+            set {
+                _Users.customUniqueID = value;
+                Users_customUniqueIDChanged = true;
+            }
+        }
+
+        public string Users_dateFormat
+        {
+            get { return _Users.dateFormat; }
+            set {
+                _Users.dateFormat = value;
+                Users_dateFormatChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_dateImported
+        {
+            get { return _Users.dateImported; }
+            set {
+                _Users.dateImported = value;
+                Users_dateImportedChanged = true;
+            }
+        }
+
+        public string Users_defaultFilter
+        {
+            get { return _Users.defaultFilter; }
+            set {
+                _Users.defaultFilter = value;
+                Users_defaultFilterChanged = true;
+            }
+        }
+
+        public string Users_defaultSort
+        {
+            get { return _Users.defaultSort; }
+            set {
+                _Users.defaultSort = value;
+                Users_defaultSortChanged = true;
+            }
+        }
+
+        public bool Users_deleted
+        {
+            get { return _Users.deleted; }
+            set {
+                _Users.deleted = value;
+                Users_deletedChanged = true;
+            }
+        }
+
+        public string Users_email
+        {
+            get { return _Users.email; }
+            set {
+                _Users.email = value;
+                Users_emailChanged = true;
+            }
+        }
+
+        public int Users_failedLoginCt
+        {
+            get { return _Users.failedLoginCt; }
+            set {
+                _Users.failedLoginCt = value;
+                Users_failedLoginCtChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_failedLoginDateTime
+        {
+            get { return _Users.failedLoginDateTime; }
+            set {
+                _Users.failedLoginDateTime = value;
+                Users_failedLoginDateTimeChanged = true;
+            }
+        }
+
+        public string Users_firstName
+        {
+            get { return _Users.firstName; }
+            set {
+                _Users.firstName = value;
+                Users_firstNameChanged = true;
+            }
+        }
+
+        public bool Users_inactive
+        {
+            get { return _Users.inactive; }
+            set {
+                _Users.inactive = value;
+                Users_inactiveChanged = true;
+            }
+        }
+
+        public bool Users_isApprover
+        {
+            get { return _Users.isApprover; }
+            set {
+                _Users.isApprover = value;
+                Users_isApproverChanged = true;
+            }
+        }
+
+        public bool Users_isDocumentOwner
+        {
+            get { return _Users.isDocumentOwner; }
+            set {
+                _Users.isDocumentOwner = value;
+                Users_isDocumentOwnerChanged = true;
+            }
+        }
+
+        public bool Users_isLoggedIn
+        {
+            get { return _Users.isLoggedIn; }
+            set {
+                _Users.isLoggedIn = value;
+                Users_isLoggedInChanged = true;
+            }
+        }
+
+        public bool Users_isReviewer
+        {
+            get { return _Users.isReviewer; }
+            set {
+                _Users.isReviewer = value;
+                Users_isReviewerChanged = true;
+            }
+        }
+
+        public string Users_languageCode
+        {
+            get { return _Users.languageCode; }
+            set {
+                _Users.languageCode = value;
+                Users_languageCodeChanged = true;
+            }
+        }
+
+        public string Users_lastName
+        {
+            get { return _Users.lastName; }
+            set {
+                _Users.lastName = value;
+                Users_lastNameChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_lastPasswordUpdated
+        {
+            get { return _Users.lastPasswordUpdated; }
+            set {
+                _Users.lastPasswordUpdated = value;
+                Users_lastPasswordUpdatedChanged = true;
+            }
+        }
+
+        public bool Users_lockout
+        {
+            get { return _Users.lockout; }
+            set {
+                _Users.lockout = value;
+                Users_lockoutChanged = true;
+            }
+        }
+
+        public string Users_loggedInSessionID
+        {
+            get { return _Users.loggedInSessionID; }
+            set {
+                _Users.loggedInSessionID = value;
+                Users_loggedInSessionIDChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_loginDateTime
+        {
+            get { return _Users.loginDateTime; }
+            set {
+                _Users.loginDateTime = value;
+                Users_loginDateTimeChanged = true;
+            }
+        }
+
+        public bool Users_manualInput
+        {
+            get { return _Users.manualInput; }
+            set {
+                _Users.manualInput = value;
+                Users_manualInputChanged = true;
+            }
+        }
+
+        public string Users_middleName
+        {
+            get { return _Users.middleName; }
+            set {
+                _Users.middleName = value;
+                Users_middleNameChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_pageAccessDateTime
+        {
+            get { return _Users.pageAccessDateTime; }
+            set {
+                _Users.pageAccessDateTime = value;
+                Users_pageAccessDateTimeChanged = true;
+            }
+        }
+
+        public string Users_password
+        {
+            get { return _Users.password; }
+            set {
+                _Users.password = value;
+                Users_passwordChanged = true;
+            }
+        }
+
+        public Nullable<DateTime> Users_reminderEmailSent
+        {
+            get { return _Users.reminderEmailSent; }
+            set {
+                _Users.reminderEmailSent = value;
+                Users_reminderEmailSentChanged = true;
+            }
+        }
+
+        public string Users_timeFormat
+        {
+            get { return _Users.timeFormat; }
+            set {
+                _Users.timeFormat = value;
+                Users_timeFormatChanged = true;
+            }
+        }
+
+        public string Users_timeZone
+        {
+            get { return _Users.timeZone; }
+            set {
+                _Users.timeZone = value;
+                Users_timeZoneChanged = true;
+            }
+        }
+
+        public bool Users_titleChanged
+        {
+            get { return _Users.titleChanged; }
+            set {
+                _Users.titleChanged = value;
+                Users_titleChangedChanged = true;
+            }
+        }
+
+        public int Users_userID
+        {
+            get { return _Users.userID; }
+            set {
+                _Users.userID = value;
+                Users_userIDChanged = true;
+            }
+        }
+
+        public string Users_username
+        {
+            get { return _Users.username; }
+            set {
+                _Users.username = value;
+                Users_usernameChanged = true;
+            }
+        }
+
+
+        public CustomArrangeBy_Users_UserID()
+        {
+            _CustomArrangeBy = new EVVOZO.Bll.CustomArrangeByEntity();
+            _Users = new EVVOZO.Bll.UsersEntity();
+        }
+
+        public void loadData()
+        {
+            loadData("");
+        }
+
+        private object assignVar(object fromValue, string expectedType)
+        {
+            object toValue = null;
+            switch (expectedType)
+            {
+                case "bool":
+                    if ((fromValue.ToString() == "1" || fromValue.ToString().ToLower() == "true"))
+                    {
+                        toValue = true;
+                    }
+                    else
+                    {
+                        toValue = false;
+                    }
+                    break;
+                case "DateTime?":
+                    if (fromValue.ToString() == "0/0/0000 0:00:00 AM")
+                    {
+                        toValue = null;
+                    }
+                    else
+                    {
+                        toValue = DateTime.Parse(fromValue.ToString());
+                    }
+                    break;
+                default:
+                    toValue = fromValue;
+                    break;
+            }
+            return toValue;
+        }
+
+        public void loadData(string orderByField)
+        {
+            string whereClause = "";
+            if (CustomArrangeBy_customArrangeByIDChanged)
+            {
+                whereClause += String.Format("CustomArrangeBy.customArrangeByID={0} and ",_CustomArrangeBy.customArrangeByID);
+            }
+            if (CustomArrangeBy_givenNameChanged)
+            {
+                whereClause += String.Format("CustomArrangeBy.givenName={0} and ",DB.fixQuotes(_CustomArrangeBy.givenName));
+            }
+            if (CustomArrangeBy_level1Changed)
+            {
+                whereClause += String.Format("CustomArrangeBy.level1={0} and ",DB.fixQuotes(_CustomArrangeBy.level1));
+            }
+            if (CustomArrangeBy_level2Changed)
+            {
+                whereClause += String.Format("CustomArrangeBy.level2={0} and ",DB.fixQuotes(_CustomArrangeBy.level2));
+            }
+            if (CustomArrangeBy_level3Changed)
+            {
+                whereClause += String.Format("CustomArrangeBy.level3={0} and ",DB.fixQuotes(_CustomArrangeBy.level3));
+            }
+            if (CustomArrangeBy_userIDChanged)
+            {
+                whereClause += String.Format("CustomArrangeBy.userID={0} and ",_CustomArrangeBy.userID);
+            }
+            if (Users_alwaysApproverChanged)
+            {
+                if (!(_Users.alwaysApprover))
+                {
+                    whereClause += String.Format("(Users.alwaysApprover={0} or Users.alwaysApprover is null) and ",Convert.ToInt32(_Users.alwaysApprover));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.alwaysApprover={0} and ",Convert.ToInt32(_Users.alwaysApprover));
+                }
+            }
+            if (Users_alwaysReviewerChanged)
+            {
+                if (!(_Users.alwaysReviewer))
+                {
+                    whereClause += String.Format("(Users.alwaysReviewer={0} or Users.alwaysReviewer is null) and ",Convert.ToInt32(_Users.alwaysReviewer));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.alwaysReviewer={0} and ",Convert.ToInt32(_Users.alwaysReviewer));
+                }
+            }
+            if (Users_archivedChanged)
+            {
+                if (!(_Users.archived))
+                {
+                    whereClause += String.Format("(Users.archived={0} or Users.archived is null) and ",Convert.ToInt32(_Users.archived));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.archived={0} and ",Convert.ToInt32(_Users.archived));
+                }
+            }
+            if (Users_changePasswordAuthStringChanged)
+            {
+                whereClause += String.Format("Users.changePasswordAuthString={0} and ",DB.fixQuotes(_Users.changePasswordAuthString));
+            }
+            if (Users_customUniqueIDChanged)
+            {
+                whereClause += String.Format("Users.customUniqueID={0} and ",DB.fixQuotes(_Users.customUniqueID));
+            }
+            if (Users_dateFormatChanged)
+            {
+                whereClause += String.Format("Users.dateFormat={0} and ",DB.fixQuotes(_Users.dateFormat));
+            }
+            if (Users_dateImportedChanged)
+            {
+                whereClause += String.Format("Users.dateImported={0} and ",DB.fixQuotes((object)_Users.dateImported));
+            }
+            if (Users_defaultFilterChanged)
+            {
+                whereClause += String.Format("Users.defaultFilter={0} and ",DB.fixQuotes(_Users.defaultFilter));
+            }
+            if (Users_defaultSortChanged)
+            {
+                whereClause += String.Format("Users.defaultSort={0} and ",DB.fixQuotes(_Users.defaultSort));
+            }
+            if (Users_deletedChanged)
+            {
+                if (!(_Users.deleted))
+                {
+                    whereClause += String.Format("(Users.deleted={0} or Users.deleted is null) and ",Convert.ToInt32(_Users.deleted));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.deleted={0} and ",Convert.ToInt32(_Users.deleted));
+                }
+            }
+            if (Users_emailChanged)
+            {
+                whereClause += String.Format("Users.email={0} and ",DB.fixQuotes(_Users.email));
+            }
+            if (Users_failedLoginCtChanged)
+            {
+                whereClause += String.Format("Users.failedLoginCt={0} and ",_Users.failedLoginCt);
+            }
+            if (Users_failedLoginDateTimeChanged)
+            {
+                whereClause += String.Format("Users.failedLoginDateTime={0} and ",DB.fixQuotes((object)_Users.failedLoginDateTime));
+            }
+            if (Users_firstNameChanged)
+            {
+                whereClause += String.Format("Users.firstName={0} and ",DB.fixQuotes(_Users.firstName));
+            }
+            if (Users_inactiveChanged)
+            {
+                if (!(_Users.inactive))
+                {
+                    whereClause += String.Format("(Users.inactive={0} or Users.inactive is null) and ",Convert.ToInt32(_Users.inactive));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.inactive={0} and ",Convert.ToInt32(_Users.inactive));
+                }
+            }
+            if (Users_isApproverChanged)
+            {
+                if (!(_Users.isApprover))
+                {
+                    whereClause += String.Format("(Users.isApprover={0} or Users.isApprover is null) and ",Convert.ToInt32(_Users.isApprover));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.isApprover={0} and ",Convert.ToInt32(_Users.isApprover));
+                }
+            }
+            if (Users_isDocumentOwnerChanged)
+            {
+                if (!(_Users.isDocumentOwner))
+                {
+                    whereClause += String.Format("(Users.isDocumentOwner={0} or Users.isDocumentOwner is null) and ",Convert.ToInt32(_Users.isDocumentOwner));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.isDocumentOwner={0} and ",Convert.ToInt32(_Users.isDocumentOwner));
+                }
+            }
+            if (Users_isLoggedInChanged)
+            {
+                if (!(_Users.isLoggedIn))
+                {
+                    whereClause += String.Format("(Users.isLoggedIn={0} or Users.isLoggedIn is null) and ",Convert.ToInt32(_Users.isLoggedIn));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.isLoggedIn={0} and ",Convert.ToInt32(_Users.isLoggedIn));
+                }
+            }
+            if (Users_isReviewerChanged)
+            {
+                if (!(_Users.isReviewer))
+                {
+                    whereClause += String.Format("(Users.isReviewer={0} or Users.isReviewer is null) and ",Convert.ToInt32(_Users.isReviewer));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.isReviewer={0} and ",Convert.ToInt32(_Users.isReviewer));
+                }
+            }
+            if (Users_languageCodeChanged)
+            {
+                whereClause += String.Format("Users.languageCode={0} and ",DB.fixQuotes(_Users.languageCode));
+            }
+            if (Users_lastNameChanged)
+            {
+                whereClause += String.Format("Users.lastName={0} and ",DB.fixQuotes(_Users.lastName));
+            }
+            if (Users_lastPasswordUpdatedChanged)
+            {
+                whereClause += String.Format("Users.lastPasswordUpdated={0} and ",DB.fixQuotes((object)_Users.lastPasswordUpdated));
+            }
+            if (Users_lockoutChanged)
+            {
+                if (!(_Users.lockout))
+                {
+                    whereClause += String.Format("(Users.lockout={0} or Users.lockout is null) and ",Convert.ToInt32(_Users.lockout));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.lockout={0} and ",Convert.ToInt32(_Users.lockout));
+                }
+            }
+            if (Users_loggedInSessionIDChanged)
+            {
+                whereClause += String.Format("Users.loggedInSessionID={0} and ",DB.fixQuotes(_Users.loggedInSessionID));
+            }
+            if (Users_loginDateTimeChanged)
+            {
+                whereClause += String.Format("Users.loginDateTime={0} and ",DB.fixQuotes((object)_Users.loginDateTime));
+            }
+            if (Users_manualInputChanged)
+            {
+                if (!(_Users.manualInput))
+                {
+                    whereClause += String.Format("(Users.manualInput={0} or Users.manualInput is null) and ",Convert.ToInt32(_Users.manualInput));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.manualInput={0} and ",Convert.ToInt32(_Users.manualInput));
+                }
+            }
+            if (Users_middleNameChanged)
+            {
+                whereClause += String.Format("Users.middleName={0} and ",DB.fixQuotes(_Users.middleName));
+            }
+            if (Users_pageAccessDateTimeChanged)
+            {
+                whereClause += String.Format("Users.pageAccessDateTime={0} and ",DB.fixQuotes((object)_Users.pageAccessDateTime));
+            }
+            if (Users_passwordChanged)
+            {
+                whereClause += String.Format("Users.password={0} and ",DB.fixQuotes(_Users.password));
+            }
+            if (Users_reminderEmailSentChanged)
+            {
+                whereClause += String.Format("Users.reminderEmailSent={0} and ",DB.fixQuotes((object)_Users.reminderEmailSent));
+            }
+            if (Users_timeFormatChanged)
+            {
+                whereClause += String.Format("Users.timeFormat={0} and ",DB.fixQuotes(_Users.timeFormat));
+            }
+            if (Users_timeZoneChanged)
+            {
+                whereClause += String.Format("Users.timeZone={0} and ",DB.fixQuotes(_Users.timeZone));
+            }
+            if (Users_titleChangedChanged)
+            {
+                if (!(_Users.titleChanged))
+                {
+                    whereClause += String.Format("(Users.titleChanged={0} or Users.titleChanged is null) and ",Convert.ToInt32(_Users.titleChanged));
+                }
+                else
+                {
+                    whereClause += String.Format("Users.titleChanged={0} and ",Convert.ToInt32(_Users.titleChanged));
+                }
+            }
+            if (Users_userIDChanged)
+            {
+                whereClause += String.Format("Users.userID={0} and ",_Users.userID);
+            }
+            if (Users_usernameChanged)
+            {
+                whereClause += String.Format("Users.username={0} and ",DB.fixQuotes(_Users.username));
+            }
+
+            if (whereClause.Length > 4) {
+                whereClause = " where " + whereClause.Substring(0, whereClause.Length - 4);
+            }
+
+            string sql = String.Format("select CustomArrangeBy.customArrangeByID as CustomArrangeBy_customArrangeByID,CustomArrangeBy.givenName as CustomArrangeBy_givenName,CustomArrangeBy.level1 as CustomArrangeBy_level1,CustomArrangeBy.level2 as CustomArrangeBy_level2,CustomArrangeBy.level3 as CustomArrangeBy_level3,CustomArrangeBy.userID as CustomArrangeBy_userID,Users.alwaysApprover as Users_alwaysApprover,Users.alwaysReviewer as Users_alwaysReviewer,Users.archived as Users_archived,Users.changePasswordAuthString as Users_changePasswordAuthString,Users.customUniqueID as Users_customUniqueID,Users.dateFormat as Users_dateFormat,Users.dateImported as Users_dateImported,Users.defaultFilter as Users_defaultFilter,Users.defaultSort as Users_defaultSort,Users.deleted as Users_deleted,Users.email as Users_email,Users.failedLoginCt as Users_failedLoginCt,Users.failedLoginDateTime as Users_failedLoginDateTime,Users.firstName as Users_firstName,Users.inactive as Users_inactive,Users.isApprover as Users_isApprover,Users.isDocumentOwner as Users_isDocumentOwner,Users.isLoggedIn as Users_isLoggedIn,Users.isReviewer as Users_isReviewer,Users.languageCode as Users_languageCode,Users.lastName as Users_lastName,Users.lastPasswordUpdated as Users_lastPasswordUpdated,Users.lockout as Users_lockout,Users.loggedInSessionID as Users_loggedInSessionID,Users.loginDateTime as Users_loginDateTime,Users.manualInput as Users_manualInput,Users.middleName as Users_middleName,Users.pageAccessDateTime as Users_pageAccessDateTime,Users.password as Users_password,Users.reminderEmailSent as Users_reminderEmailSent,Users.timeFormat as Users_timeFormat,Users.timeZone as Users_timeZone,Users.titleChanged as Users_titleChanged,Users.userID as Users_userID,Users.username as Users_username from CustomArrangeBy inner join Users on CustomArrangeBy.UserID = Users.UserID {0}",whereClause);
+            DataSet ds = DB.getDataSet(sql);
+            if (ds.Tables["ds"].Rows.Count > 0) {
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_customArrangeByID"] != System.DBNull.Value) {
+                            _CustomArrangeBy.customArrangeByID = (int)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_customArrangeByID"], "int");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_givenName"] != System.DBNull.Value) {
+                            _CustomArrangeBy.givenName = (string)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_givenName"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_level1"] != System.DBNull.Value) {
+                            _CustomArrangeBy.level1 = (string)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_level1"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_level2"] != System.DBNull.Value) {
+                            _CustomArrangeBy.level2 = (string)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_level2"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_level3"] != System.DBNull.Value) {
+                            _CustomArrangeBy.level3 = (string)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_level3"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["CustomArrangeBy_userID"] != System.DBNull.Value) {
+                            _CustomArrangeBy.userID = (int)assignVar(ds.Tables["ds"].Rows[0]["CustomArrangeBy_userID"], "int");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_alwaysApprover"] != System.DBNull.Value) {
+                            _Users.alwaysApprover = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_alwaysApprover"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_alwaysReviewer"] != System.DBNull.Value) {
+                            _Users.alwaysReviewer = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_alwaysReviewer"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_archived"] != System.DBNull.Value) {
+                            _Users.archived = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_archived"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_changePasswordAuthString"] != System.DBNull.Value) {
+                            _Users.changePasswordAuthString = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_changePasswordAuthString"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_customUniqueID"] != System.DBNull.Value) {
+                            _Users.customUniqueID = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_customUniqueID"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_dateFormat"] != System.DBNull.Value) {
+                            _Users.dateFormat = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_dateFormat"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_dateImported"] != System.DBNull.Value) {
+                            _Users.dateImported = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_dateImported"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_defaultFilter"] != System.DBNull.Value) {
+                            _Users.defaultFilter = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_defaultFilter"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_defaultSort"] != System.DBNull.Value) {
+                            _Users.defaultSort = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_defaultSort"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_deleted"] != System.DBNull.Value) {
+                            _Users.deleted = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_deleted"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_email"] != System.DBNull.Value) {
+                            _Users.email = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_email"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_failedLoginCt"] != System.DBNull.Value) {
+                            _Users.failedLoginCt = (int)assignVar(ds.Tables["ds"].Rows[0]["Users_failedLoginCt"], "int");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_failedLoginDateTime"] != System.DBNull.Value) {
+                            _Users.failedLoginDateTime = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_failedLoginDateTime"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_firstName"] != System.DBNull.Value) {
+                            _Users.firstName = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_firstName"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_inactive"] != System.DBNull.Value) {
+                            _Users.inactive = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_inactive"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_isApprover"] != System.DBNull.Value) {
+                            _Users.isApprover = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_isApprover"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_isDocumentOwner"] != System.DBNull.Value) {
+                            _Users.isDocumentOwner = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_isDocumentOwner"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_isLoggedIn"] != System.DBNull.Value) {
+                            _Users.isLoggedIn = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_isLoggedIn"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_isReviewer"] != System.DBNull.Value) {
+                            _Users.isReviewer = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_isReviewer"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_languageCode"] != System.DBNull.Value) {
+                            _Users.languageCode = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_languageCode"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_lastName"] != System.DBNull.Value) {
+                            _Users.lastName = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_lastName"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_lastPasswordUpdated"] != System.DBNull.Value) {
+                            _Users.lastPasswordUpdated = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_lastPasswordUpdated"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_lockout"] != System.DBNull.Value) {
+                            _Users.lockout = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_lockout"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_loggedInSessionID"] != System.DBNull.Value) {
+                            _Users.loggedInSessionID = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_loggedInSessionID"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_loginDateTime"] != System.DBNull.Value) {
+                            _Users.loginDateTime = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_loginDateTime"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_manualInput"] != System.DBNull.Value) {
+                            _Users.manualInput = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_manualInput"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_middleName"] != System.DBNull.Value) {
+                            _Users.middleName = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_middleName"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_pageAccessDateTime"] != System.DBNull.Value) {
+                            _Users.pageAccessDateTime = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_pageAccessDateTime"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_password"] != System.DBNull.Value) {
+                            _Users.password = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_password"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_reminderEmailSent"] != System.DBNull.Value) {
+                            _Users.reminderEmailSent = (Nullable<DateTime>)assignVar(ds.Tables["ds"].Rows[0]["Users_reminderEmailSent"], "DateTime?");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_timeFormat"] != System.DBNull.Value) {
+                            _Users.timeFormat = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_timeFormat"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_timeZone"] != System.DBNull.Value) {
+                            _Users.timeZone = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_timeZone"], "string");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_titleChanged"] != System.DBNull.Value) {
+                            _Users.titleChanged = (bool)assignVar(ds.Tables["ds"].Rows[0]["Users_titleChanged"], "bool");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_userID"] != System.DBNull.Value) {
+                            _Users.userID = (int)assignVar(ds.Tables["ds"].Rows[0]["Users_userID"], "int");
+                        }
+                        if (ds.Tables["ds"].Rows[0]["Users_username"] != System.DBNull.Value) {
+                            _Users.username = (string)assignVar(ds.Tables["ds"].Rows[0]["Users_username"], "string");
+                        }
+            }
+        }
+
+        public EVVOZO.Bll.UsersEntity getUsersObject() {
+            return _Users;
+        }
+        public EVVOZO.Bll.CustomArrangeByEntity getCustomArrangeByObject() {
+            return _CustomArrangeBy;
+        }
+    }
+}
