@@ -91,7 +91,7 @@ public class dotNet_login : System.Web.UI.Page, System.Web.SessionState.IRequire
                 if(publicUser == 1){
                     System.Web.Security.FormsAuthentication.RedirectFromLoginPage("-1",false);
                 }
-                userIDXX = Convert.ToInt32(UserSession.getSessionDataValue("USERID"));
+                userIDXX = Convert.ToInt32(UserSession.getSessionDataValue("userID"));
                 EVVOZO.Bll.UsersEntity tU = new EVVOZO.Bll.UsersEntity(userIDXX);
                 if(tU.isLoggedIn){
                     alreadyLoggedIn = true;

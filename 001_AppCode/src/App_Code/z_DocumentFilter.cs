@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using EVVOZO.Bll;
 using EVVOZO.Dal;
-using PPM.LanguageResources;
 
     public class DocumentFilter
     {

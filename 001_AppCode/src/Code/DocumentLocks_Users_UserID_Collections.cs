@@ -1,4 +1,3 @@
-using CmsDataProvider;
 using System;
 using System.Web;
 using System.Web.UI;

@@ -9,7 +9,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.AccessControl;
 using System.Net.Sockets;
 
-using PPM;
 using EVVOZO.Dal;
 using EVVOZO.Bll;
 namespace EVVOZO.Dal

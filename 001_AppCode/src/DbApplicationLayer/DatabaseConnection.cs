@@ -82,6 +82,18 @@ namespace EVVOZO.Database
             return dataset;
         }
 
+        public override DataSet fillDataSet(string sqlq, int startRow, int endRow)
+        {
+            SqlDataAdapter dataAdapter = new SqlDataAdapter(sqlq, connection);
+            DataSet dataset = new DataSet();
+            if (isTransaction())
+            {
+                dataAdapter.SelectCommand.Transaction = transaction;
+            }
+            dataAdapter.Fill(dataset, startRow, endRow - startRow, "ds");
+            return dataset;
+        }
+
         public override void updateBlob(string fileName, int idFieldValue, string idFieldName, string tableName)
         {
             execute(

@@ -19,5 +19,6 @@ namespace EVVOZO.Bll
         , DB_VERSION
         , GLOBAL_LOCKOUT
         , DBGUID
+        , unblockPublicLogin
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using EVVOZO.Dal;
-using PPM_Data;
 
 namespace EVVOZO.Dal
 {

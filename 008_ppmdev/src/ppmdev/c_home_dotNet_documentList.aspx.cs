@@ -32,7 +32,7 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
     protected LGButton btnApply;
     protected TableRow topPagerRow;
     protected Table gvPreHeader;
-    protected PPMGrid gvDocumentList;
+    protected EVVOZO.Controls.EVVOZOGrid gvDocumentList;
     protected HtmlForm form1;
 
     //Generated properties

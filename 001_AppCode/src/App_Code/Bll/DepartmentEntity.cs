@@ -37,7 +37,7 @@ namespace EVVOZO.Bll
                 if (_site == null)
                 {
                     xGroupsGroupsEntity xgg = new xGroupsGroupsEntity();
-                    xgg.parentGroupTypeID = (int)enGroupType.SITE;
+                    xgg.parentGroupTypeID = (int)enGroupTypes.site;
                     xgg.childGroupID = this.departmentID;
                     xgg.loadData();
                     _site = new SiteEntity(xgg.parentGroupID);
@@ -63,13 +63,13 @@ namespace EVVOZO.Bll
                 {
                     xGroupsGroupsEntity xgg = new xGroupsGroupsEntity();
                     xgg.childGroupID = this.groupID;
-                    xgg.parentGroupTypeID = (int)enGroupType.SITE;
+                    xgg.parentGroupTypeID = (int)enGroupTypes.site;
                     xgg.loadData();
                     if (xgg.parentGroupID == 0)
                     {
                         xgg.parentGroupID = this.site.groupID;
-                        xgg.parentGroupTypeID = (int)enGroupType.SITE;
-                        xgg.childGroupTypeID = (int)enGroupType.DEPT;
+                        xgg.parentGroupTypeID = (int)enGroupTypes.site;
+                        xgg.childGroupTypeID = (int)enGroupTypes.department;
                         xgg.childGroupID = this.groupID;
                         xgg.save();
                         LogEntity.addLogEntry(enLogActions.ASSIGN, enLogRelationships.PARENTGRPCHILDGRP, this.site.groupID, this.groupID);

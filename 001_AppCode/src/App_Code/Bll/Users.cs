@@ -22,7 +22,7 @@ namespace EVVOZO.Bll
 
                 // look for parents of this child (site is the only parent type for dept, 
                 // region, bldg and fleet is the only parent type for vehicles)
-                if (groupAssignment.Groups_groupTypeID == (int)enGroupType.DEPT)
+                if (groupAssignment.Groups_groupTypeID == (int)enGroupTypes.department)
                 {
                     ArrayList parents = currGroup.getParents(grpGrpType);
                     foreach (xGroupsGroups_Groups_ParentGroupID parent in parents)
@@ -47,7 +47,7 @@ namespace EVVOZO.Bll
 
                 // look for parents of this child (site is the only parent type for dept, 
                 // region, bldg and fleet is the only parent type for vehicles)
-                if (groupAssignment.Groups_groupTypeID == (int)enGroupType.DEPT)
+                if (groupAssignment.Groups_groupTypeID == (int)enGroupTypes.department)
                 {
                     ArrayList parents = currGroup.getParents(grpGrpType);
                     foreach (xGroupsGroups_Groups_ParentGroupID parent in parents)

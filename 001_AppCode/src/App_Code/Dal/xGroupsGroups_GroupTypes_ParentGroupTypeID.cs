@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using PPM;
 
 namespace EVVOZO.Dal {
     public class xGroupsGroups_GroupTypes_ParentGroupTypeID {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Web;
-using PPM;
 
 namespace EVVOZO.Dal {
     public class xGroupsGroups_GroupTypes_ParentGroupTypeID_Collections {

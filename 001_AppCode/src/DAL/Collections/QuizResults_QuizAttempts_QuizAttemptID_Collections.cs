@@ -3,7 +3,6 @@ namespace EVVOZO.Dal
 	using System;
 	using System.Data;
 	using System.Text.RegularExpressions;
-	using Util;
 	public class QuizResults_QuizAttempts_QuizAttemptID_Collections
 	{
 		//ACA COMIENZA LA CLASE INNER

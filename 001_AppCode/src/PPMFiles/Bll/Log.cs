@@ -9,7 +9,7 @@ namespace EVVOZO.Bll
 
 		public LogEntity(){}
 
-		 public static void addLogEntry(enLogActions action, enLogRelationships relationship, int id1, int id2, string assnType, String textValue)
+		 public static void addLogEntry(enLogActions action, enLogRelationships relationship, int id1, int id2, string assnType = null, String textValue = null)
 		{
 		    System.Web.UI.Page page = new System.Web.UI.Page();
 

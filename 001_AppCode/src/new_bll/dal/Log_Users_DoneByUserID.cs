@@ -4,7 +4,6 @@ namespace EVVOZO.Dal
 	using System.Data;
 	using System.Data.SqlClient;
 	using EVVOZO.Bll;
-	using PPM;
 public class Log_Users_DoneByUserID
 {
 		#region LogProperties

@@ -87,18 +87,18 @@ namespace EVVOZO.Bll {
 		}
 
         bool checkPasswordComplexity(string password) {
-            EVVOZO.Bll.SettingsEntity setting;
+            SettingsEntity setting;
             int passwordLength;
             int upperCase;
             int special;
             int numeric;
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enPasswordSettingNames.PASSWORD_LENGTH);
+            setting = new SettingsEntity(EVVOZO.Bll.enPasswordSettingNames.PASSWORD_LENGTH);
             passwordLength = int.Parse((string)setting.settingValue);
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enPasswordSettingNames.PASSWORD_UCASE);
+            setting = new SettingsEntity(EVVOZO.Bll.enPasswordSettingNames.PASSWORD_UCASE);
             upperCase = int.Parse((string)setting.settingValue);
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enPasswordSettingNames.PASSWORD_SPECIAL);
+            setting = new SettingsEntity(EVVOZO.Bll.enPasswordSettingNames.PASSWORD_SPECIAL);
             special = int.Parse((string)setting.settingValue);
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enPasswordSettingNames.PASSWORD_NUMERIC);
+            setting = new SettingsEntity(EVVOZO.Bll.enPasswordSettingNames.PASSWORD_NUMERIC);
             numeric = int.Parse((string)setting.settingValue);
 
             int numNumeric = 0, numUpperCase = 0, numSpecial = 0;
@@ -121,9 +121,9 @@ namespace EVVOZO.Bll {
         }
 
         bool checkPasswordHistory(string password) {
-            EVVOZO.Bll.SettingsEntity setting;
+            SettingsEntity setting;
             int passwordHistory;
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enPasswordSettingNames.PASSWORD_HISTORY);
+            setting = new SettingsEntity(EVVOZO.Bll.enPasswordSettingNames.PASSWORD_HISTORY);
             passwordHistory = int.Parse((string)setting.settingValue);
             if (passwordHistory != 0) {
                 EVVOZO.Dal.UserPasswordHistoryCollection history = new EVVOZO.Dal.UserPasswordHistoryCollection();
@@ -379,7 +379,7 @@ namespace EVVOZO.Bll {
                 dateFormat = this.department.site.dateFormat;
                 return;
             }
-            dateFormat = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.enApplicationOptions.DEFAULTDATEFORMAT));
+            dateFormat = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.Bll.enApplicationOptions.DEFAULTDATEFORMAT));
         }
 
         public void getTimeFormat() {
@@ -387,7 +387,7 @@ namespace EVVOZO.Bll {
                 timeFormat = this.department.site.timeFormat;
                 return;
             }
-            timeFormat = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.enApplicationOptions.DEFAULTTIMEFORMAT));
+            timeFormat = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.Bll.enApplicationOptions.DEFAULTTIMEFORMAT));
         }
 
         public void getLanguageCode()
@@ -401,7 +401,7 @@ namespace EVVOZO.Bll {
                     base.languageCode = this.department.site.languageCode;
                     return;
                 }
-                base.languageCode = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.enApplicationOptions.DEFAULTLANGUAGE));
+                base.languageCode = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.Bll.enApplicationOptions.DEFAULTLANGUAGE));
             }
         }
 
@@ -411,7 +411,7 @@ namespace EVVOZO.Bll {
                     if (this.department.site.timeZone != null && this.department.site.timeZone.Trim() != "") {
                         timeZone = this.department.site.timeZone;
                     } else {
-                        timeZone = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.enApplicationOptions.DEFAULTTIMEZONE));
+                        timeZone = ApplicationOptions.getOption(Constants.getApplicationOptionName(EVVOZO.Bll.enApplicationOptions.DEFAULTTIMEZONE));
                     }
                 }
                 if (_timeZoneObject == null) {
@@ -447,26 +447,26 @@ namespace EVVOZO.Bll {
         }
 
 
-		public bool authenticate(string userName, string password, out EVVOZO.enLoginFailTypes whyFailed, string userIP, out string failMessage)
+		public bool authenticate(string userName, string password, out EVVOZO.Bll.enLoginFailTypes whyFailed, string userIP, out string failMessage)
 		{
 			bool checkPass = true;
-			whyFailed = EVVOZO.enLoginFailTypes.none;
+			whyFailed = EVVOZO.Bll.enLoginFailTypes.none;
 			failMessage = "";
 
-            EVVOZO.Bll.SettingsEntity setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.LOGIN_ATTEMPTS);
+            SettingsEntity setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.LOGIN_ATTEMPTS);
             int attemptsAllowed;
             int.TryParse((string)setting.settingValue, out attemptsAllowed);
 
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.ATTEMPTS_INTERVAL);
+            setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.ATTEMPTS_INTERVAL);
             int attemptsInterval;
             int.TryParse((string)setting.settingValue, out attemptsInterval);
 
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.LOG_LOGINS);
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.LOG_LOGINS);
+            setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.LOG_LOGINS);
+            setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.LOG_LOGINS);
             bool logLoginAttempts;
             bool.TryParse((string)setting.settingValue, out logLoginAttempts);
 
-            setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.LOCKOUT_TIMEOUT);
+            setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.LOCKOUT_TIMEOUT);
             int lockoutMinutes;
             int.TryParse((string)setting.settingValue, out lockoutMinutes);
 
@@ -487,12 +487,12 @@ namespace EVVOZO.Bll {
                         user.failedLoginCt = 0;
                     } else {
                         double timeRemains = Convert.ToInt16(lockoutMinutes - differenceInMinutes);
-                        whyFailed = EVVOZO.enLoginFailTypes.lockedOut;
+                        whyFailed = EVVOZO.Bll.enLoginFailTypes.lockedOut;
                         failMessage = ResourceManager.getString("LANG_SETUP.login001").Replace("%1%", timeRemains.ToString());
                         checkPass = false;
                     }
                 } else {
-                    whyFailed = EVVOZO.enLoginFailTypes.lockedOut;
+                    whyFailed = EVVOZO.Bll.enLoginFailTypes.lockedOut;
                     failMessage = ResourceManager.getString("LANG_SETUP.login002");
                     checkPass = false;
                 }
@@ -503,7 +503,7 @@ namespace EVVOZO.Bll {
                 double seconds = Math.Round(difference.TotalSeconds);
                 if (seconds < attemptsInterval) {
                     double timeRemains = attemptsInterval - seconds;
-                    whyFailed = EVVOZO.enLoginFailTypes.invalidTimeSpan;
+                    whyFailed = EVVOZO.Bll.enLoginFailTypes.invalidTimeSpan;
                     failMessage = ResourceManager.getString("LANG_SETUP.login003").Replace("%1%", timeRemains.ToString());
                     checkPass = false;
                 }
@@ -532,30 +532,30 @@ namespace EVVOZO.Bll {
                     if (attemptsAllowed != 0 && thisAttempt >= attemptsAllowed) {
                         // lock out
                         lockout = true;
-                        if (whyFailed != EVVOZO.enLoginFailTypes.lockedOut) {
+                        if (whyFailed != EVVOZO.Bll.enLoginFailTypes.lockedOut) {
                             failedLoginDateTime = DateTime.Now.ToUniversalTime();
-                            whyFailed = EVVOZO.enLoginFailTypes.lockedOut;
+                            whyFailed = EVVOZO.Bll.enLoginFailTypes.lockedOut;
                             failMessage = ResourceManager.getString("LANG_SETUP.login004");
                         }
-                        if (lockoutMinutes != 0 && whyFailed != EVVOZO.enLoginFailTypes.lockedOut) {
+                        if (lockoutMinutes != 0 && whyFailed != EVVOZO.Bll.enLoginFailTypes.lockedOut) {
                             failMessage = failMessage + ResourceManager.getString("LANG_SETUP.login005").Replace("%1%", lockoutMinutes.ToString());
                         } else {
                             failMessage = failMessage + ResourceManager.getString("LANG_SETUP.login006");
                         }
-                    } else if (attemptsInterval != 0 && whyFailed != EVVOZO.enLoginFailTypes.invalidTimeSpan){
+                    } else if (attemptsInterval != 0 && whyFailed != EVVOZO.Bll.enLoginFailTypes.invalidTimeSpan){
                         failedLoginDateTime = DateTime.Now.ToUniversalTime();
                         failedLoginCt = thisAttempt;
-                        whyFailed = EVVOZO.enLoginFailTypes.invalidTimeSpan;
+                        whyFailed = EVVOZO.Bll.enLoginFailTypes.invalidTimeSpan;
                         failMessage = ResourceManager.getString("LANG_SETUP.login008");
                         failMessage = failMessage + ResourceManager.getString("LANG_SETUP.login007").Replace("%1%", attemptsInterval.ToString());
                     } else {
-                        whyFailed = EVVOZO.enLoginFailTypes.invalidLogin;
+                        whyFailed = EVVOZO.Bll.enLoginFailTypes.invalidLogin;
 					    failMessage = ResourceManager.getString("LANG_SETUP.login008");
                     }
                     isLoggedIn = false;
                     save();
                 } else {
-                    whyFailed = EVVOZO.enLoginFailTypes.invalidLogin;
+                    whyFailed = EVVOZO.Bll.enLoginFailTypes.invalidLogin;
                     failMessage = ResourceManager.getString("LANG_SETUP.login008");
                 }
                 checkPass = false;
@@ -583,13 +583,13 @@ namespace EVVOZO.Bll {
 		{
 			bool allowIP = true;
 
-            EVVOZO.Bll.SettingsEntity setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.IP_ALLOW_TO);
+            SettingsEntity setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.IP_ALLOW_TO);
 			string upr = "";
 			if (setting.settingValue is String) upr = (string)setting.settingValue;
 			if(upr != "") {
                 upr = upr.ToUpper();
 
-                setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.IP_ALLOW_FROM);
+                setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.IP_ALLOW_FROM);
 				string lwr="";
                 if (setting.settingValue is String) lwr = (string)setting.settingValue;
 				if(lwr != "") {
@@ -608,13 +608,13 @@ namespace EVVOZO.Bll {
         public bool CheckPublicIPRange(string passedIP)
         {
             bool allowIP = true;
-            EVVOZO.Bll.SettingsEntity setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.IP_PUBLIC_TO);
+            SettingsEntity setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.IP_PUBLIC_TO);
             string upr = "";
             if (setting.settingValue is String) upr = (string)setting.settingValue;
             if(upr != "") {
                 upr = upr.ToUpper();
 
-                setting = new EVVOZO.Bll.SettingsEntity(EVVOZO.enLoginSettingNames.IP_PUBLIC_FROM);
+                setting = new SettingsEntity(EVVOZO.Bll.enLoginSettingNames.IP_PUBLIC_FROM);
                 string lwr="";
                 if (setting.settingValue is String) lwr = (string)setting.settingValue;
                 if(lwr != "") {

@@ -8,11 +8,6 @@ using System.Web.UI.HtmlControls;
 using EVVOZO.Bll;
 using EVVOZO.Dal;
 using EVVOZO.Lg;
-using EVVOZO.Controls.User;
-using EVVOZO.Controls.Exports;
-using EVVOZO.Bll.Util;
-using log4net;
-using PPM.Web.UI;
 
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using PPM;
 using EVVOZO.Bll;
 
 namespace EVVOZO.Dal

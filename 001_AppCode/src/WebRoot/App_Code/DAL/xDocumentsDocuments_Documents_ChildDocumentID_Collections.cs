@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Text.RegularExpressions;
-using EVVOZO.BLL;
 
 namespace EVVOZO.Dal {
 

@@ -106,7 +106,7 @@ namespace EVVOZO.Dal
 
 			//Gets Data
 			string SQL = string.Format("select Questions.Explanation,Questions.ObjectiveID,Questions.QuestionID,Questions.QuestionText,Questions.SelectionType from Questions where {0}", where);
-			System.Data.DataSet ds = EVVOZO.Dal.DB.getDataSet(SQL);
+			System.Data.DataSet ds = DB.getDataSet(SQL);
 
 			assignClassVarsFromDataSet(ds);
 			cleanVars();
@@ -122,7 +122,7 @@ namespace EVVOZO.Dal
 		public void delete(){
 			//Removes record from database
 			string SQL = string.Format("delete from Questions where  questionID=" + questionID + " " );
-			EVVOZO.Dal.DB.execute(SQL);
+			DB.execute(SQL);
 		}
 
 /// <summary>
@@ -155,7 +155,7 @@ namespace EVVOZO.Dal
 				values = values.Trim(',');
 				string SQL = string.Format("insert into Questions ({0}) values ({1}) ", fields, values);
 				//This table has a Identity column
-				questionID = EVVOZO.Dal.DB.executeWithIdentity(SQL);
+				questionID = DB.executeWithIdentity(SQL);
 
 				cleanVars();
 				isNew = false;
@@ -180,7 +180,7 @@ namespace EVVOZO.Dal
 				fields = fields.Trim(',');
 				string SQL = string.Format("update Questions set {0} ", fields);
 				string where = string.Format("questionID={0} ", questionID);
-				EVVOZO.Dal.DB.execute(string.Format("{0} where {1}", SQL, where));
+				DB.execute(string.Format("{0} where {1}", SQL, where));
 
 				cleanVars();
 			}

@@ -120,7 +120,7 @@ namespace EVVOZO.Dal
 
 			//Gets Data
 			string SQL = string.Format("select SessionDatetime,SessionID,VarName,VarValue from sessions {0} {1}", where, orderBy);
-			System.Data.DataSet ds = EVVOZO.Dal.DB.getDataSet(SQL);
+			System.Data.DataSet ds = DB.getDataSet(SQL);
 
 
 			foreach(System.Data.DataRow dr in ds.Tables["ds"].Rows){

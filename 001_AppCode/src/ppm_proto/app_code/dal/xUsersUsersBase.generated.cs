@@ -90,7 +90,7 @@ namespace EVVOZO.Dal
 
 			//Gets Data
 			string SQL = string.Format("select xUsersUsers.ChildUserID,xUsersUsers.ParentUserID,xUsersUsers.Type from xUsersUsers where {0}", where);
-			System.Data.DataSet ds = EVVOZO.Dal.DB.getDataSet(SQL);
+			System.Data.DataSet ds = DB.getDataSet(SQL);
 
 			assignClassVarsFromDataSet(ds);
 			cleanVars();
@@ -106,7 +106,7 @@ namespace EVVOZO.Dal
 		public void delete(){
 			//Removes record from database
 			string SQL = string.Format("delete from xUsersUsers where  childUserID=" + childUserID + " and  parentUserID=" + parentUserID + " and  type=" + DB.fixQuotes(type) );
-			EVVOZO.Dal.DB.execute(SQL);
+			DB.execute(SQL);
 		}
 
 /// <summary>
@@ -133,7 +133,7 @@ namespace EVVOZO.Dal
 				fields = fields.Trim(',');
 				values = values.Trim(',');
 				string SQL = string.Format("insert into xUsersUsers ({0}) values ({1}) ", fields, values);
-				EVVOZO.Dal.DB.execute(SQL);
+				DB.execute(SQL);
 
 				cleanVars();
 				isNew = false;
@@ -153,7 +153,7 @@ namespace EVVOZO.Dal
 				string SQL = string.Format("update xUsersUsers set {0} ", fields);
 
 				string where = string.Format("childUserID={0} and parentUserID={1} and type={2} ", childUserID, parentUserID, DB.fixQuotes(type));
-				EVVOZO.Dal.DB.execute(string.Format("{0} where {1}", SQL, where));
+				DB.execute(string.Format("{0} where {1}", SQL, where));
 
 				cleanVars();
 			}

@@ -1,4 +1,3 @@
-using PPM;
 using EVVOZO.Bll;
 using EVVOZO.Dal;
 

@@ -14,7 +14,7 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 {
 	protected System.Web.UI.WebControls.Label dirContent;
 	protected System.Web.UI.WebControls.Label message;
-	protected EVVOZO.Controls.PPMGrid ExplorerGrid;
+	protected EVVOZO.Controls.EVVOZOGrid ExplorerGrid;
 	protected System.Web.UI.HtmlControls.HtmlInputFile uploadedFile;
 	protected System.Web.UI.HtmlControls.HtmlInputButton upload;
 	protected System.Web.UI.WebControls.PlaceHolder BrowseUploadBox;

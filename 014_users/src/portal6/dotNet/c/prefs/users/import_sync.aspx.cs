@@ -7,12 +7,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using PPM;
 using EVVOZO.Bll;
-using PPM.DB;
 using EVVOZO.Lg;
-using PPM.Preferences;
-using PPM.Preferences.Users;
 
 partial class dotNet_c_prefs_users_import_sync : System.Web.UI.Page
 {

@@ -1,0 +1,411 @@
+using System;
+using System.Data;
+namespace EVVOZO.Dal
+{
+    public class xGroupsPermissions_Groups_GroupID
+    {
+    
+        #region Variable Declaration
+
+        private bool xGroupsPermissions_groupIDChanged;
+        private bool xGroupsPermissions_permissionCodeChanged;
+        private bool Groups_archivedChanged;
+        private bool Groups_commentsChanged;
+        private bool Groups_dateFormatChanged;
+        private bool Groups_defaultSortChanged;
+        private bool Groups_deletedChanged;
+        private bool Groups_groupIDChanged;
+        private bool Groups_groupNameChanged;
+        private bool Groups_groupTypeIDChanged;
+        private bool Groups_inactiveChanged;
+        private bool Groups_languageCodeChanged;
+        private bool Groups_listOrderChanged;
+        private bool Groups_selectionTypeChanged;
+        private bool Groups_timeFormatChanged;
+        private bool Groups_timeZoneChanged;
+        private EVVOZO.Bll.xGroupsPermissionsEntity _xGroupsPermissions;
+        private EVVOZO.Bll.GroupsEntity _Groups;
+
+        #endregion
+
+        #region Properties
+        
+        public int xGroupsPermissions_groupID
+        {
+            get
+            {
+                return this._xGroupsPermissions.groupID; 
+            }
+            set
+            {
+                this._xGroupsPermissions.groupID = value;
+                xGroupsPermissions_groupIDChanged=true;
+            }
+        }
+        public string xGroupsPermissions_permissionCode
+        {
+            get
+            {
+                return this._xGroupsPermissions.permissionCode; 
+            }
+            set
+            {
+                this._xGroupsPermissions.permissionCode = value;
+                xGroupsPermissions_permissionCodeChanged=true;
+            }
+        }
+        public bool Groups_archived
+        {
+            get
+            {
+                return this._Groups.archived; 
+            }
+            set
+            {
+                this._Groups.archived = value;
+                Groups_archivedChanged=true;
+            }
+        }
+        public string Groups_comments
+        {
+            get
+            {
+                return this._Groups.comments; 
+            }
+            set
+            {
+                this._Groups.comments = value;
+                Groups_commentsChanged=true;
+            }
+        }
+        public string Groups_dateFormat
+        {
+            get
+            {
+                return this._Groups.dateFormat; 
+            }
+            set
+            {
+                this._Groups.dateFormat = value;
+                Groups_dateFormatChanged=true;
+            }
+        }
+        public string Groups_defaultSort
+        {
+            get
+            {
+                return this._Groups.defaultSort; 
+            }
+            set
+            {
+                this._Groups.defaultSort = value;
+                Groups_defaultSortChanged=true;
+            }
+        }
+        public bool Groups_deleted
+        {
+            get
+            {
+                return this._Groups.deleted; 
+            }
+            set
+            {
+                this._Groups.deleted = value;
+                Groups_deletedChanged=true;
+            }
+        }
+        public int Groups_groupID
+        {
+            get
+            {
+                return this._Groups.groupID; 
+            }
+            set
+            {
+                this._Groups.groupID = value;
+                Groups_groupIDChanged=true;
+            }
+        }
+        public string Groups_groupName
+        {
+            get
+            {
+                return this._Groups.groupName; 
+            }
+            set
+            {
+                this._Groups.groupName = value;
+                Groups_groupNameChanged=true;
+            }
+        }
+        public int Groups_groupTypeID
+        {
+            get
+            {
+                return this._Groups.groupTypeID; 
+            }
+            set
+            {
+                this._Groups.groupTypeID = value;
+                Groups_groupTypeIDChanged=true;
+            }
+        }
+        public bool Groups_inactive
+        {
+            get
+            {
+                return this._Groups.inactive; 
+            }
+            set
+            {
+                this._Groups.inactive = value;
+                Groups_inactiveChanged=true;
+            }
+        }
+        public string Groups_languageCode
+        {
+            get
+            {
+                return this._Groups.languageCode; 
+            }
+            set
+            {
+                this._Groups.languageCode = value;
+                Groups_languageCodeChanged=true;
+            }
+        }
+        public int Groups_listOrder
+        {
+            get
+            {
+                return this._Groups.listOrder; 
+            }
+            set
+            {
+                this._Groups.listOrder = value;
+                Groups_listOrderChanged=true;
+            }
+        }
+        public string Groups_selectionType
+        {
+            get
+            {
+                return this._Groups.selectionType; 
+            }
+            set
+            {
+                this._Groups.selectionType = value;
+                Groups_selectionTypeChanged=true;
+            }
+        }
+        public string Groups_timeFormat
+        {
+            get
+            {
+                return this._Groups.timeFormat; 
+            }
+            set
+            {
+                this._Groups.timeFormat = value;
+                Groups_timeFormatChanged=true;
+            }
+        }
+        public string Groups_timeZone
+        {
+            get
+            {
+                return this._Groups.timeZone; 
+            }
+            set
+            {
+                this._Groups.timeZone = value;
+                Groups_timeZoneChanged=true;
+            }
+        }
+        #endregion
+        #region Constructor
+        public xGroupsPermissions_Groups_GroupID()
+        {
+            _xGroupsPermissions = new EVVOZO.Bll.xGroupsPermissionsEntity();
+            _Groups = new EVVOZO.Bll.GroupsEntity();
+        }
+        #endregion
+        #region Load
+        public void loadData()
+        {
+            loadData("");
+        }
+        private object assignVar(object fromValue,string expectedType){
+            object returnValue=null;
+            switch(expectedType){
+                case "string":
+                    returnValue=fromValue;
+                    break;
+                case "int":
+                    returnValue=fromValue;
+                    break;
+                case "long":
+                    returnValue=fromValue;
+                    break;
+                case "double":
+                    returnValue=fromValue;
+                    break;
+                case "bool":
+                    if(fromValue.ToString()=="1" || fromValue.ToString().ToLower() =="true")
+                        returnValue=true;
+                    else
+                        returnValue=false;
+                    break;
+                case "float":
+                    returnValue=fromValue;
+                    break;
+                case "decimal":
+                    returnValue=fromValue;
+                    break;
+                case "DateTime?":
+                    if(fromValue.ToString()=="0/0/0000 0:00:00 AM"){
+                        returnValue=null;
+                    }else{
+                        returnValue = DateTime.Parse(fromValue.ToString());
+                    }
+                    break;
+                default:
+                    returnValue=fromValue;
+                    break;
+            }
+            return returnValue;
+        }
+        public void loadData(string orderByField)
+        {
+            // Build Where Clause
+            string whereClause="";
+            if(xGroupsPermissions_groupIDChanged)
+                whereClause+="xGroupsPermissions.groupID=" + this._xGroupsPermissions.groupID+" and ";
+            if(xGroupsPermissions_permissionCodeChanged)
+                whereClause+="xGroupsPermissions.permissionCode=" + DB.fixQuotes(this._xGroupsPermissions.permissionCode)+" and ";
+            if(Groups_archivedChanged)
+                if(!this._Groups.archived)
+                    whereClause+="(Groups.archived=" + Convert.ToInt32(this._Groups.archived)+" or Groups.archived is null) and ";
+                else
+                     whereClause+="Groups.archived=" + Convert.ToInt32(this._Groups.archived)+" and ";
+            if(Groups_commentsChanged)
+                whereClause+="Groups.comments=" + DB.fixQuotes(this._Groups.comments)+" and ";
+            if(Groups_dateFormatChanged)
+                whereClause+="Groups.dateFormat=" + DB.fixQuotes(this._Groups.dateFormat)+" and ";
+            if(Groups_defaultSortChanged)
+                whereClause+="Groups.defaultSort=" + DB.fixQuotes(this._Groups.defaultSort)+" and ";
+            if(Groups_deletedChanged)
+                if(!this._Groups.deleted)
+                    whereClause+="(Groups.deleted=" + Convert.ToInt32(this._Groups.deleted)+" or Groups.deleted is null) and ";
+                else
+                     whereClause+="Groups.deleted=" + Convert.ToInt32(this._Groups.deleted)+" and ";
+            if(Groups_groupIDChanged)
+                whereClause+="Groups.groupID=" + this._Groups.groupID+" and ";
+            if(Groups_groupNameChanged)
+                whereClause+="Groups.groupName=" + DB.fixQuotes(this._Groups.groupName)+" and ";
+            if(Groups_groupTypeIDChanged)
+                whereClause+="Groups.groupTypeID=" + this._Groups.groupTypeID+" and ";
+            if(Groups_inactiveChanged)
+                if(!this._Groups.inactive)
+                    whereClause+="(Groups.inactive=" + Convert.ToInt32(this._Groups.inactive)+" or Groups.inactive is null) and ";
+                else
+                     whereClause+="Groups.inactive=" + Convert.ToInt32(this._Groups.inactive)+" and ";
+            if(Groups_languageCodeChanged)
+                whereClause+="Groups.languageCode=" + DB.fixQuotes(this._Groups.languageCode)+" and ";
+            if(Groups_listOrderChanged)
+                whereClause+="Groups.listOrder=" + this._Groups.listOrder+" and ";
+            if(Groups_selectionTypeChanged)
+                whereClause+="Groups.selectionType=" + DB.fixQuotes(this._Groups.selectionType)+" and ";
+            if(Groups_timeFormatChanged)
+                whereClause+="Groups.timeFormat=" + DB.fixQuotes(this._Groups.timeFormat)+" and ";
+            if(Groups_timeZoneChanged)
+                whereClause+="Groups.timeZone=" + DB.fixQuotes(this._Groups.timeZone)+" and ";
+            if(whereClause.Length>4)
+                whereClause=" where " + whereClause.Substring(0,whereClause.Length-4);
+            string sql=string.Format("select xGroupsPermissions.groupID as xGroupsPermissions_groupID,xGroupsPermissions.permissionCode as xGroupsPermissions_permissionCode,Groups.archived as Groups_archived,Groups.comments as Groups_comments,Groups.dateFormat as Groups_dateFormat,Groups.defaultSort as Groups_defaultSort,Groups.deleted as Groups_deleted,Groups.groupID as Groups_groupID,Groups.groupName as Groups_groupName,Groups.groupTypeID as Groups_groupTypeID,Groups.inactive as Groups_inactive,Groups.languageCode as Groups_languageCode,Groups.listOrder as Groups_listOrder,Groups.selectionType as Groups_selectionType,Groups.timeFormat as Groups_timeFormat,Groups.timeZone as Groups_timeZone from xGroupsPermissions inner join Groups on xGroupsPermissions.GroupID = Groups.GroupID {0}",whereClause);
+
+            DataSet ds=DB.getDataSet(sql);
+            // Load all fields
+            if(ds.Tables["ds"].Rows.Count>0)
+            {
+                if(ds.Tables["ds"].Rows[0]["xGroupsPermissions_groupID"]!=System.DBNull.Value)
+                {
+                    this._xGroupsPermissions.groupID =(int)this.assignVar(ds.Tables["ds"].Rows[0]["xGroupsPermissions_groupID"],"int");
+                }
+                if(ds.Tables["ds"].Rows[0]["xGroupsPermissions_permissionCode"]!=System.DBNull.Value)
+                {
+                    this._xGroupsPermissions.permissionCode =(string)this.assignVar(ds.Tables["ds"].Rows[0]["xGroupsPermissions_permissionCode"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_archived"]!=System.DBNull.Value)
+                {
+                    this._Groups.archived =(bool)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_archived"],"bool");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_comments"]!=System.DBNull.Value)
+                {
+                    this._Groups.comments =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_comments"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_dateFormat"]!=System.DBNull.Value)
+                {
+                    this._Groups.dateFormat =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_dateFormat"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_defaultSort"]!=System.DBNull.Value)
+                {
+                    this._Groups.defaultSort =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_defaultSort"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_deleted"]!=System.DBNull.Value)
+                {
+                    this._Groups.deleted =(bool)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_deleted"],"bool");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_groupID"]!=System.DBNull.Value)
+                {
+                    this._Groups.groupID =(int)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_groupID"],"int");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_groupName"]!=System.DBNull.Value)
+                {
+                    this._Groups.groupName =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_groupName"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_groupTypeID"]!=System.DBNull.Value)
+                {
+                    this._Groups.groupTypeID =(int)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_groupTypeID"],"int");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_inactive"]!=System.DBNull.Value)
+                {
+                    this._Groups.inactive =(bool)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_inactive"],"bool");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_languageCode"]!=System.DBNull.Value)
+                {
+                    this._Groups.languageCode =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_languageCode"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_listOrder"]!=System.DBNull.Value)
+                {
+                    this._Groups.listOrder =(int)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_listOrder"],"int");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_selectionType"]!=System.DBNull.Value)
+                {
+                    this._Groups.selectionType =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_selectionType"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_timeFormat"]!=System.DBNull.Value)
+                {
+                    this._Groups.timeFormat =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_timeFormat"],"string");
+                }
+                if(ds.Tables["ds"].Rows[0]["Groups_timeZone"]!=System.DBNull.Value)
+                {
+                    this._Groups.timeZone =(string)this.assignVar(ds.Tables["ds"].Rows[0]["Groups_timeZone"],"string");
+                }
+            }
+        }
+        #endregion
+        #region Get Data for Every Table
+        public EVVOZO.Bll.GroupsEntity getGroupsObject()
+        {
+            // Get the Object
+            return this._Groups;
+            }
+        public EVVOZO.Bll.xGroupsPermissionsEntity getxGroupsPermissionsObject()
+        {
+            // Get the Object
+            return this._xGroupsPermissions;
+            }
+        #endregion
+    }
+}
