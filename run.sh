@@ -84,7 +84,7 @@ run_tests() {
   dotnet build "$ROOT/tests/EVVOZO.Tests.csproj" -nologo -v q -clp:ErrorsOnly
   local runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
   set +e
-  EVVOZO_URL="http://127.0.0.1:$PORT" mono "$runner" "$ROOT/tests/bin/EVVOZO.Tests.dll" -noshadow | tee "$RUN/tests.log"
+  MONO_IOMAP=all EVVOZO_URL="http://127.0.0.1:$PORT" mono "$runner" "$ROOT/tests/bin/EVVOZO.Tests.dll" -noshadow | tee "$RUN/tests.log"
   local rc=${PIPESTATUS[0]}
   set -e
   awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/ {

@@ -7,7 +7,7 @@ public partial class c_reports_r_Policies_Due_Default : System.Web.UI.Page, IReq
     {
 
         // Get the months to include in the due-soon count
-        SettingsEntity settingsEntity = new SettingsEntity(EVVOZO.Bll.enDBSettingNames.policiesDueMonths);
+        SettingsEntity settingsEntity = new SettingsEntity(EVVOZO.Bll.enDBSettingNames.WARN_BEFORE_REVIEW);
         string settingValue = (string) settingsEntity.settingValue;
         int MonthCt = 1;
         if (settingValue != null)
@@ -21,11 +21,11 @@ public partial class c_reports_r_Policies_Due_Default : System.Web.UI.Page, IReq
         strSql += "FROM v_Users ";
         strSql += "INNER JOIN v_Departments ON v_Users.DepartmentID = v_Departments.DepartmentID ";
         strSql += "INNER JOIN ";
-        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As DocOwnedCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.current) + "' GROUP BY OwnerUserID) As OwnerDocCt ON OwnerDocCt.OwnerUserID = v_Users.UserID ";
+        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As DocOwnedCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' GROUP BY OwnerUserID) As OwnerDocCt ON OwnerDocCt.OwnerUserID = v_Users.UserID ";
         strSql += "LEFT JOIN ";
-        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.current) + "' AND DateExpire <= '" + System.DateTime.Now.ToUniversalTime() + "' GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
+        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND DateExpire <= '" + System.DateTime.Now.ToUniversalTime() + "' GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
         strSql += "LEFT JOIN ";
-        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.current) + "' AND '" + System.DateTime.Now.ToUniversalTime() + "' >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.month, MonthCt, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
+        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND '" + System.DateTime.Now.ToUniversalTime() + "' >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.MONTH, MonthCt, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
         strSql += "ORDER BY SiteName, DepartmentName, LastName, FirstName";
 
         // Load the report

@@ -63,7 +63,7 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
         selectedNode = Request.QueryString["selectedNode"];
         selectedArrangement = Request.QueryString["selArrangeBy"];
 
-        if (user.hasPermission(enUserPermissions.editDocument))
+        if (user.hasPermission(enUserPermissions.DCA))
         {
             RightClickjs.Visible = true;
             gvDocumentList.rowOnMouseDown = "right(event,'{0}','{1}','{2}')";
@@ -280,7 +280,7 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
 
         System.Collections.ArrayList docSites = new System.Collections.ArrayList();
         docSites.Add(siteID);
-        if (user.hasPermission(enUserPermissions.editDocument) || DocumentSecurity.hasSubDcaPermission(user, docSites) || DocumentSecurity.hasPermissionToViewStatus(user, status))
+        if (user.hasPermission(enUserPermissions.DCA) || DocumentSecurity.hasSubDcaPermission(user, docSites) || DocumentSecurity.hasPermissionToViewStatus(user, status))
         {
             PropertyTree treeDefinition = PropertyTree.setupPropertyTree(user, siteID, selectedArrangement);
 
@@ -299,29 +299,29 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
                         filter = new DocumentFilter();
                         if (selectedArrangement.StartsWith("cat"))
                         {
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.Level3, selectedArrangement.Split(':')[1]));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.categories, selectedArrangement.Split(':')[1]));
                         }
-                        else if (status == Constants.getDocumentStatus(enDocumentStatus.Approved))
+                        else if (status == Constants.getDocumentStatus(enDocumentStatus.APPROVED))
                         {
                             filter.addFilter(new DocumentFilterItem(treeDefinition.level1, "all"));
                         }
-                        filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.SiteID, siteID.ToString()));
+                        filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.site, siteID.ToString()));
                         break;
                     }
                 default:
                     {
                         filter = treeDefinition.getFilter(selectedNode.Replace("_", "/"));
-                        filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.SiteID, siteID.ToString()));
+                        filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.site, siteID.ToString()));
                         break;
                     }
             }
 
-            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.Status, status));
-            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.Archived, "0"));
+            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentStatus, status));
+            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.isTemplate, "0"));
 
             if (selectedLetter != "all")
             {
-                filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.StartWith, selectedLetter));
+                filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.firstLetter, selectedLetter));
             }
 
             if (searchWords != "")
@@ -330,24 +330,24 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
                 {
                     case "all":
                         {
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.Title, searchWords));
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.DataText, searchWords));
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.CustomLevel2, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentTitle, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentContent, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentKeywords, searchWords));
                             break;
                         }
                     case "title":
                         {
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.Title, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentTitle, searchWords));
                             break;
                         }
                     case "datatext":
                         {
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.DataText, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentContent, searchWords));
                             break;
                         }
                     case "keywords":
                         {
-                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.CustomLevel2, searchWords));
+                            filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.documentKeywords, searchWords));
                             break;
                         }
                 }
@@ -355,7 +355,7 @@ public class c_home_dotNet_documentList : System.Web.UI.Page, IRequiresSessionSt
 
             if (user.userID == -1)
             {
-                filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.UserID, ""));
+                filter.addFilter(new DocumentFilterItem(PropertyTreeLevel.publicViewer, ""));
             }
 
             string[] temp = ViewState["sortColumn"].ToString().Split(',');

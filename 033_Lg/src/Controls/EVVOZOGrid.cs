@@ -8,6 +8,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Reflection;
 
+[assembly: WebResource("Globalization.EVVOZOGrid.js", "text/javascript")]
+
 namespace EVVOZO.Controls
 {
     [ToolboxData("<{0}:EVVOZOGrid text=\"\" id=\"\" runat=\"server\" ></{0}:EVVOZOGrid>")]

@@ -62,7 +62,7 @@ public partial class c_search_Default : System.Web.UI.Page, System.Web.SessionSt
             }
 
 
-            if (!user.hasPermission(enUserPermissions.ADMINISTRATOR))
+            if (!user.hasPermission(enUserPermissions.DCA))
             {
                 if (!((EVVOZO.Dal.Users)user).isDocumentOwner)
                 {
@@ -80,7 +80,7 @@ public partial class c_search_Default : System.Web.UI.Page, System.Web.SessionSt
                     listStatus.Items.Remove(listStatus.Items.FindByValue("inApproval"));
                 }
 
-                if (!user.hasPermission(enUserPermissions.Archive))
+                if (!user.hasPermission(enUserPermissions.ARCHIVED))
                 {
                     listStatus.Items.Remove(listStatus.Items.FindByValue("archived"));
                 }
@@ -227,13 +227,13 @@ public partial class c_search_Default : System.Web.UI.Page, System.Web.SessionSt
         item = listStatus.Items.FindByValue("inApproval");
         if (item != null && item.Selected)
         {
-            status[2] = EVVOZO.Bll.Constants.getDocumentStatus(enDocumentStatus.INAPPROVAL);
+            status[2] = EVVOZO.Bll.Constants.getDocumentStatus(enDocumentStatus.APPROVAL);
         }
 
         item = listStatus.Items.FindByValue("inReview");
         if (item != null && item.Selected)
         {
-            status[3] = EVVOZO.Bll.Constants.getDocumentStatus(enDocumentStatus.INREVIEW);
+            status[3] = EVVOZO.Bll.Constants.getDocumentStatus(enDocumentStatus.REVIEW);
         }
 
         item = listStatus.Items.FindByValue("archived");

@@ -16,12 +16,12 @@ public partial class dotNet_c_home_Default : System.Web.UI.Page
     {
         result.Text  = "<script language=\"javascript\" type=\"text/javascript\">\r\n";
         UsersEntity myUser = new UsersEntity(int.Parse(Page.User.Identity.Name));
-        if(myUser.hasPermission(enUserPermissions.modifyCipherView))
+        if(myUser.hasPermission(enUserPermissions.DCA))
         {
             string myID = Request.QueryString["CatParID"];
             int myDocumentID = int.Parse(myID.Split('_')[1]);
             DocumentsEntity myParent = new DocumentsEntity(myDocumentID);
-            if(myParent.viewType == Constants.getDocumentViewType(enDocumentViewType.WITHOUT_CHANGE))
+            if(myParent.viewType == Constants.getDocumentViewType(enDocumentViewType.SPECIFIED))
             {
                 result.Text += "alert('" + ResourceManager.getString("LANG_COMMMON.NO VIEWTYPE CHANGE") + "')\r\n";
             }
@@ -30,7 +30,7 @@ public partial class dotNet_c_home_Default : System.Web.UI.Page
                 myParent.viewType = Request.QueryString["ViewType"];
                 myParent.save();
                 result.Text += "src = parent.document.getElementById('viewtype_" + myDocumentID + "');\r\n";
-                if (myParent.viewType == Constants.getDocumentViewType(enDocumentViewType.SHARED))
+                if (myParent.viewType == Constants.getDocumentViewType(enDocumentViewType.PUBLIC))
                     result.Text += "if (src) src.innerHTML = \"" + ResourceManager.getString("LANG_COMMON.GENERAL PUBLIC") + "\"\r\n";
                 else
                     result.Text += "if (src) src.innerHTML = \"" + ResourceManager.getString("LANG_COMMON.INTERNAL USERS") + "\"\r\n";

@@ -102,7 +102,7 @@ namespace EVVOZO.Dal
                 if (dataChanged)
                 {
                     cols += "data,";
-                    vals += string.Format("{0},", Convert.ToInt32(data));
+                    vals += string.Format("{0},", DB.getBinaryFormat(data));
                 } //if changed, add value
                 if (segmentIDChanged)
                 {
@@ -128,7 +128,7 @@ namespace EVVOZO.Dal
                 } //if changed, add value
                 if (dataChanged)
                 {
-                    mod += string.Format("data={0},", data);
+                    mod += string.Format("data={0},", DB.getBinaryFormat(data));
                 } //if changed, add value
                 if (segmentIDChanged)
                 {

@@ -465,6 +465,15 @@ public class DB
                 return "{ts '" + value.ToString("yyyy-MM-dd HH:mm:ss", provider) + "'}";
 			}
 
+            /// <summary>
+            /// Returns binary data as a hexadecimal literal, or null
+            /// </summary>
+            public static string getBinaryFormat(byte[] data)
+            {
+                if (data == null) return "null";
+                return "0x" + BitConverter.ToString(data).Replace("-", "");
+            }
+
             public static string getDateTimeUTCNow()
             {
                 return getDateFormat(DateTime.UtcNow);

@@ -78,7 +78,7 @@ namespace EVVOZO.Dal
                 if (dataChanged)
                 {
                     sFields += "data,";
-                    sVals += Convert.ToInt32(data) + ",";
+                    sVals += DB.getBinaryFormat(data) + ",";
                 }
                 if (documentIDChanged)
                 {
@@ -111,7 +111,7 @@ namespace EVVOZO.Dal
 
                 if (dataChanged)
                 {
-                    sSets += "data=" + data + ",";
+                    sSets += "data=" + DB.getBinaryFormat(data) + ",";
                 }
                 if (documentIDChanged)
                 {

@@ -31,13 +31,13 @@ public partial class c_home_dotNet_propertyTreeData : System.Web.UI.Page
         UsersEntity usersEntity = UserEntityCache.getUsersEntity(Int32.Parse(this.Page.User.Identity.Name));
 
         bool showAll = true;
-        SettingsEntity settings = new SettingsEntity(enDBSettingNames.reviewAndApprovalActive);
+        SettingsEntity settings = new SettingsEntity(enDBSettingNames.ARRLIST_SHOW_DOCUMENT_COUNT);
         if (settings.settingValue != null)
         {
             showAll = (bool)settings.settingValue;
         }
         bool showEmptyGroups = false;
-        settings = new SettingsEntity(enDBSettingNames.showEmptyPropertyGroups);
+        settings = new SettingsEntity(enDBSettingNames.ARRLIST_SHOW_ALL_ITEMS);
         if (settings.settingValue != null)
         {
             showEmptyGroups = (bool)settings.settingValue;
@@ -85,7 +85,7 @@ public partial class c_home_dotNet_propertyTreeData : System.Web.UI.Page
         }
 
         ArrayList groupList;
-        if (status == Constants.getDocumentStatus(enDocumentStatus.obsolete))
+        if (status == Constants.getDocumentStatus(enDocumentStatus.ARCHIVED))
         {
             groupList = propertyTree.getGroups(treeLevel, parentID, true); // include obsolete in the groups count
         }
