@@ -8,7 +8,7 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 PORT=${EVVOZO_PORT:-8080}
 FCGI_PORT=${EVVOZO_FCGI_PORT:-9000}
 RUN="$ROOT/.run"
-DB_NAME=evvozo DB_USER=evvozo DB_PASS=evvozo
+DB_NAME=${EVVOZO_DB:-evvozo} DB_USER=evvozo DB_PASS=evvozo
 
 install() {
   local missing=""
@@ -84,7 +84,7 @@ run_tests() {
   dotnet build "$ROOT/tests/EVVOZO.Tests.csproj" -nologo -v q -clp:ErrorsOnly
   local runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
   set +e
-  MONO_IOMAP=all EVVOZO_URL="http://127.0.0.1:$PORT" mono "$runner" "$ROOT/tests/bin/EVVOZO.Tests.dll" -noshadow | tee "$RUN/tests.log"
+  MONO_IOMAP=all EVVOZO_URL="http://127.0.0.1:$PORT" EVVOZO_DB=$DB_NAME mono "$runner" "$ROOT/tests/bin/EVVOZO.Tests.dll" -noshadow | tee "$RUN/tests.log"
   local rc=${PIPESTATUS[0]}
   set -e
   awk '/^=== TEST EXECUTION SUMMARY ===/{s=1} s && /Total:/ {

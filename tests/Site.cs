@@ -49,7 +49,7 @@ namespace EVVOZO.Tests
 
         public static object Scalar(string sql)
         {
-            using (var c = new MySqlConnection("server=127.0.0.1;database=evvozo;uid=evvozo;pwd=evvozo"))
+            using (var c = new MySqlConnection("server=127.0.0.1;uid=evvozo;pwd=evvozo;database=" + (Environment.GetEnvironmentVariable("EVVOZO_DB") ?? "evvozo")))
             {
                 c.Open();
                 return new MySqlCommand(sql, c).ExecuteScalar();
