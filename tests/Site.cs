@@ -5,6 +5,8 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using MySql.Data.MySqlClient;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]   // one site, one database
+
 namespace EVVOZO.Tests
 {
     /// <summary>A browser session against the running site, and the database the site writes.</summary>
