@@ -5,7 +5,8 @@
 <html>
 <head><title>EVVOZO</title>
 <style>
-  .frames { display: flex; height: 80vh; } #propertyTree { width: 30%; } #documentList { width: 70%; }
+  .frames { display: flex; height: 80vh; } .frames > div:first-child { width: 30%; } .frames > div:last-child { width: 70%; }
+  .frames iframe { width: 100%; height: 95%; border: 1px solid #ccc; }
   .nav-alpha, .nav-alphalast { margin-right: 4px; } .nav-alphaSel { font-weight: bold; } .customArrangeBy { font-style: italic; }
 </style>
 <script type="text/javascript">
