@@ -135,24 +135,24 @@ namespace EVVOZO.Tests
         [Fact]
         public void CustomArrangementIsCreatedRenamedAndDeleted()
         {
-            const string path = "/dotNet/c/home/customArrange.aspx?cid=new";
+            const string path = "/dotNet/c/home/customArrange.aspx?cid=new", P = "ctl00$ContentPlaceHolder1$";   // under the PopUp master
             string page = Site.Text(site.Get(path));
             string refused = Site.Text(site.PostBack(path, page, new Dictionary<string, string> {
-                { "txtGivenName", "" }, { "selLevel1", "dept" }, { "btnSave", "Save" } }));
+                { P + "txtGivenName", "" }, { P + "selLevel1", "dept" }, { P + "btnSave", "Save" } }));
             Assert.Contains("Please enter a name.", refused);
 
             string saved = Site.Text(site.PostBack(path, page, new Dictionary<string, string> {
-                { "txtGivenName", "By department " + data.Suffix }, { "selLevel1", "dept" }, { "btnSave", "Save" } }));
+                { P + "txtGivenName", "By department " + data.Suffix }, { P + "selLevel1", "dept" }, { P + "btnSave", "Save" } }));
             int id = Convert.ToInt32(Site.Scalar("SELECT CustomArrangeByID FROM CustomArrangeBy WHERE GivenName='By department " + data.Suffix + "'"));
             Assert.Contains("refreshArrangeBy('custom:" + id + "')", saved);
 
             string edit = "/dotNet/c/home/customArrange.aspx?cid=custom:" + id;
             page = Site.Text(site.Get(edit));
             site.PostBack(edit, page, new Dictionary<string, string> {
-                { "txtGivenName", "Renamed " + data.Suffix }, { "selLevel1", "docowner" }, { "btnSave", "Save" } });
+                { P + "txtGivenName", "Renamed " + data.Suffix }, { P + "selLevel1", "docowner" }, { P + "btnSave", "Save" } });
             Assert.Equal("Renamed " + data.Suffix, Site.Scalar("SELECT GivenName FROM CustomArrangeBy WHERE CustomArrangeByID=" + id));
 
-            site.PostBack(edit, Site.Text(site.Get(edit)), new Dictionary<string, string> { { "btnDelete", "Delete" } });
+            site.PostBack(edit, Site.Text(site.Get(edit)), new Dictionary<string, string> { { P + "btnDelete", "Delete" } });
             Assert.Null(Site.Scalar("SELECT GivenName FROM CustomArrangeBy WHERE CustomArrangeByID=" + id));
         }
 

@@ -1,10 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="dotNet_c_home_customArrange" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="dotNet_c_home_customArrange" MasterPageFile="~/dotNet/PopUp.master" %>
 <%@ Register TagPrefix="lg" Namespace="EVVOZO.Lg" Assembly="Globalization" %>
-<!DOCTYPE html>
-<html>
-<head><title>EVVOZO</title></head>
-<body>
-<form id="form1" runat="server">
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
   <table>
     <tr><td><lg:LGLabel runat="server" key="LANG_HOME.home027" /></td>
         <td><asp:TextBox ID="txtGivenName" runat="server" />
@@ -19,6 +15,4 @@
   <asp:Literal ID="refreshDocList" runat="server" Visible="false"><script type="text/javascript">
     if (window.opener && window.opener.refreshArrangeBy) { window.opener.refreshArrangeBy('{cid}'); window.close(); }
   </script></asp:Literal>
-</form>
-</body>
-</html>
+</asp:Content>
