@@ -45,7 +45,7 @@ load_db() {   # a fresh database from db/
 
 start_site() {
   stop_site
-  mkdir -p "$RUN" "$ROOT/data/session"
+  mkdir -p "$RUN" "$ROOT/data/session" "$ROOT/site/database"   # database: the file explorer's root
   cat > "$RUN/nginx.conf" <<CONF
 daemon on; pid $RUN/nginx.pid; error_log $RUN/nginx-error.log;
 events {}
@@ -80,6 +80,10 @@ stop_site() {
   rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
 }
 
+hosts() {    # the mail host ProcessMailQueue.aspx names, on this machine
+  grep -q "^127.0.0.1 mail.mailhost.example$" /etc/hosts || echo "127.0.0.1 mail.mailhost.example" >> /etc/hosts
+}
+
 run_tests() {
   dotnet build "$ROOT/tests/EVVOZO.Tests.csproj" -nologo -v q -clp:ErrorsOnly
   local runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
@@ -94,7 +98,7 @@ run_tests() {
 }
 
 case "${1:-}" in
-  test)  install; build; start_db; load_db; start_site; run_tests ;;
+  test)  install; build; start_db; load_db; hosts; start_site; run_tests ;;
   start) install; build; start_db
          mysql -e "USE $DB_NAME" 2>/dev/null || load_db
          start_site ;;

@@ -18,7 +18,7 @@ public class filemanager_FileDownload : System.Web.UI.Page
         {
             return;
         }
-        string[] file = filepath.Split(']', '1');
+        string[] file = filepath.Split(']');
         file[0] = file[0].TrimStart('[', '1').ToLower();
         if (file.Length < 2 || file[1].Contains(".."))
         {
@@ -61,6 +61,7 @@ public class filemanager_FileDownload : System.Web.UI.Page
                 Response.ContentType = "application/octet-stream";
                 Response.AddHeader("Content-Disposition", "attachment; filename=\"" + fn + "\"");
                 Response.TransmitFile(filepath);
+                Response.End();
                 return;
             } //end if file exisits
             else

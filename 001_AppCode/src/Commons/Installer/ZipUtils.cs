@@ -131,9 +131,9 @@ namespace Zip
 			}
 			else if (Directory.Exists(sPath))
 			{
-				if (!sPath.EndsWith("\\"))
+				if (!sPath.EndsWith(separator.ToString()))
 				{
-					sPath += "\\";
+					sPath += separator;
 				}
 				string sRootDir = sPath.TrimEnd(separator);
 

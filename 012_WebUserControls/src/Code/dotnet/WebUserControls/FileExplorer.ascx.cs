@@ -98,6 +98,7 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 					path = RootPath;
 					break;
 			}
+			path = Path.GetFullPath(path);
 			//check for zip coming from the url
 			string sZip = Request.Params["Zip"];
 			if (sZip != null)
@@ -204,15 +205,15 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 						StringBuilder sb = new StringBuilder(512);
 						StringBuilder sb2 = new StringBuilder(512);
 						fi.Name = filename;
-						fi.path   = sb.Append("FileDownload.aspx?file=")
-							.Append(Server.UrlEncode(currentDir))
+						fi.path   = sb.Append(ResolveUrl("~/filemanager/FileDownload.aspx?file="))
+							.Append(Server.UrlEncode(RootPath + currentPath))
 							.Append(directorySeparatorChar)
 							.Append(directorySeparatorChar)
 							.Append(Server.UrlEncode(filename)).ToString();
 						fi.clickPath = Server.UrlEncode(currentPath);
 						fi.clickFile = Server.UrlEncode(filename);
-						fi.downloadPath = sb2.Append("FileDownload.aspx?file=")
-							.Append(Server.UrlEncode(currentDir))
+						fi.downloadPath = sb2.Append(ResolveUrl("~/filemanager/FileDownload.aspx?file="))
+							.Append(Server.UrlEncode(RootPath + currentPath))
 							.Append(directorySeparatorChar)
 							.Append(directorySeparatorChar)
 							.Append(Server.UrlEncode(filename)).ToString();
