@@ -188,7 +188,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
         string intervalName = getDateInterval(interval);
 
         if (interval == enDateIntervals.DAY) {
-            return string.Format("DATEDIFF({0},{1})", "'" + date1.ToString() + "'", dateField2);
+            return string.Format("DATEDIFF({1},{0})", DB.getDateFormat(date1), dateField2);
         } else if (interval == enDateIntervals.MONTH) {
             return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", "'" + date1.ToString() + "'", dateField2);
         }
@@ -251,7 +251,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
     public override string[] getMetaViews() {
         // setup variables
         int i = 0;
-        string sqlq = "SHOW VIEWS";
+        string sqlq = "SELECT TABLE_NAME AS table_name FROM information_schema.VIEWS WHERE TABLE_SCHEMA = DATABASE()";
         string[] metaViews;
         DataSet ds;
 

@@ -39,7 +39,7 @@ namespace EVVOZO.Reports {
             DataSet ds = new DataSet();
             string sql = "SELECT DateApproved, Title, Version, FullName, SiteName, DepartmentName FROM v_Documents ";
             sql += "INNER JOIN v_Users ON v_Documents.OwnerUserID = v_Users.UserID ";
-            sql += string.Format("WHERE DateApproved >= {0} AND DateApproved < ({1} + (60*60*24)) ", Convert.ToDateTime(dateFrom).ToUniversalTime(), Convert.ToDateTime(dateTo).ToUniversalTime());
+            sql += string.Format("WHERE DateApproved >= {0} AND DateApproved < {1} ", DB.getDateFormat(Convert.ToDateTime(dateFrom).ToUniversalTime()), DB.getDateFormat(Convert.ToDateTime(dateTo).ToUniversalTime().AddDays(1)));
             sql += "ORDER BY SiteName, DepartmentName, FullName, DateApproved, Title, Version";
             
             ds = DB.getDataSet(sql);
