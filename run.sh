@@ -45,7 +45,7 @@ load_db() {   # a fresh database from db/
 
 start_site() {
   stop_site
-  mkdir -p "$RUN" "$ROOT/data/session"
+  mkdir -p "$RUN" "$ROOT/data/session" "$ROOT/site/temp"
   cat > "$RUN/nginx.conf" <<CONF
 daemon on; pid $RUN/nginx.pid; error_log $RUN/nginx-error.log;
 events {}
@@ -55,6 +55,7 @@ http {
   client_max_body_size 50m;
   server {
     listen 127.0.0.1:$PORT; root $ROOT/site; index default.aspx Default.aspx;
+    location ~* ^/(temp|userimport)/ { deny all; }   # the code's data path is site/: uploads and import reports stay unserved
     location / {
       include /etc/nginx/fastcgi_params;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;

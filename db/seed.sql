@@ -77,4 +77,6 @@ INSERT IGNORE INTO `Settings` (`SettingName`, `SettingValue`) VALUES
   ('Business Title',                          's:6:"EVVOZO";'),
   ('Show All Items in Arrangement List',      'b:0;'),
   ('Show Document Count in Arrangement List', 'b:1;'),
-  ('Warn X Months before Due for Review',     's:1:"1";');
+  ('Warn X Months before Due for Review',     's:1:"1";'),
+  -- user import (Constants.getUserImportSettingName; UserImportSync.notifySyncResults mails the report here)
+  ('User Import Notify Email',                's:15:"admin@localhost";');

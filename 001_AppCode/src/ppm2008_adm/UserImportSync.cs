@@ -222,7 +222,9 @@ public class UserImportSync
         StreamReader fileReader = null;
         try
         {
-            fileReader = new StreamReader(fileName, System.Text.Encoding.GetEncoding(encoding));
+            System.Text.Encoding fileEncoding = System.Text.Encoding.UTF8;   // a name of the list that the runtime lacks reads as UTF-8, as the import does
+            try { fileEncoding = System.Text.Encoding.GetEncoding(encoding); } catch (Exception) { }
+            fileReader = new StreamReader(fileName, fileEncoding);
             if (fileReader != null)
             {
                 firstLine = fileReader.ReadLine();
