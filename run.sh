@@ -12,10 +12,11 @@ DB_NAME=${EVVOZO_DB:-evvozo} DB_USER=evvozo DB_PASS=evvozo
 
 install() {
   local missing=""
-  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3; do
+  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3 slapd ldap-utils; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
   done
   if [ -n "$missing" ]; then
+    echo "slapd slapd/no_configuration boolean true" | debconf-set-selections   # the tests run their own slapd
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
   fi

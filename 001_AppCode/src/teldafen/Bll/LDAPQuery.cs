@@ -105,7 +105,7 @@ public class LDAPQuery
                 {
                     foreach (SearchResult result in results)
                     {
-                        using (DirectoryEntry x = result.GetDirectoryEntry())
+                        DirectoryEntry x = result.GetDirectoryEntry();   // no using: Mono's entries share the searcher's connection, and disposing one closes it
                         {
                             LDAPUser user = new LDAPUser();
 
