@@ -12,10 +12,11 @@ DB_NAME=${EVVOZO_DB:-evvozo} DB_USER=evvozo DB_PASS=evvozo
 
 install() {
   local missing=""
-  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3; do
+  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3 slapd ldap-utils; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
   done
   if [ -n "$missing" ]; then
+    echo "slapd slapd/no_configuration boolean true" | debconf-set-selections   # the tests run their own slapd
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
   fi
@@ -45,7 +46,7 @@ load_db() {   # a fresh database from db/
 
 start_site() {
   stop_site
-  mkdir -p "$RUN" "$ROOT/data/session" "$ROOT/site/database"   # database: the file explorer's root
+  mkdir -p "$RUN" "$ROOT/data/session" "$ROOT/site/database" "$ROOT/site/temp"   # database: the file explorer's root; temp: uploads
   cat > "$RUN/nginx.conf" <<CONF
 daemon on; pid $RUN/nginx.pid; error_log $RUN/nginx-error.log;
 events {}
