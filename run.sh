@@ -77,7 +77,11 @@ CONF
 
 stop_site() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
-  [ -f "$RUN/fastcgi.pid" ] && kill -- -"$(cat "$RUN/fastcgi.pid")" 2>/dev/null || true
+  if [ -f "$RUN/fastcgi.pid" ]; then
+    local pid=$(cat "$RUN/fastcgi.pid")
+    kill -- -"$pid" 2>/dev/null || true
+    for i in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done   # until its port is free
+  fi
   rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
 }
 

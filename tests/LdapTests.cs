@@ -69,13 +69,14 @@ namespace EVVOZO.Tests
             var site = new Site();
             site.Login("admin", "admin");
             string page = Site.Text(site.Get("/dotNet/synchLDAP.aspx"));
-            var values = new Dictionary<string, string> { { "txtDomain", "127.0.0.1:" + ldap.Port }, { "txtRootOU", People },
-                { "txtUserName", Slapd.Admin }, { "txtPassword", Slapd.Password }, { "rdoAuthType", "basic" }, { "btnConnect", "Connect" } };
+            const string P = "ctl00$ContentBody$";   // under ContentBox
+            var values = new Dictionary<string, string> { { P + "txtDomain", "127.0.0.1:" + ldap.Port }, { P + "txtRootOU", People },
+                { P + "txtUserName", Slapd.Admin }, { P + "txtPassword", Slapd.Password }, { P + "rdoAuthType", "basic" }, { P + "btnConnect", "Connect" } };
             string result = Site.Text(site.PostBack("/dotNet/synchLDAP.aspx", page, values));
             Assert.Contains("<td>Alice</td><td>aarcher</td><td>Archer</td><td>Evvozo Health</td><td>Ward A</td><td>Nurse</td><td>alice@evvozo.test</td><td>May</td>", result);
             Assert.Contains("<td>bbrand</td>", result);
 
-            values["txtPassword"] = "wrong";
+            values[P + "txtPassword"] = "wrong";
             result = Site.Text(site.PostBack("/dotNet/synchLDAP.aspx", page, values));
             Assert.Contains(">Invalid Credentials</span>", result);
             Assert.DoesNotContain("aarcher", result);

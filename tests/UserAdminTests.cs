@@ -82,17 +82,17 @@ namespace EVVOZO.Tests
             var site = new Site();
             site.Login("admin", "admin");
 
-            string path = "/dotNet/c/prefs/users/edit_user.aspx?userID=" + userID;
+            string path = "/dotNet/c/prefs/users/edit_user.aspx?userID=" + userID, P = "ctl00$ContentBody$";   // under ContentBox
             string page = Site.Text(site.Get(path));
-            Assert.Contains("value=\"Editable\" name=\"txtLastName\"", page);
-            Assert.Contains("value=\"erin@example.test\" name=\"txtEmail\"", page);
-            Assert.Contains("value=\"E-" + u + "\" name=\"txtCustomUniqueID\"", page);
+            Assert.Contains("value=\"Editable\" name=\"ctl00$ContentBody$txtLastName\"", page);
+            Assert.Contains("value=\"erin@example.test\" name=\"ctl00$ContentBody$txtEmail\"", page);
+            Assert.Contains("value=\"E-" + u + "\" name=\"ctl00$ContentBody$txtCustomUniqueID\"", page);
             Assert.Contains("<option selected=\"selected\" value=\"" + siteID + "\">", page);
             Assert.Contains("<option selected=\"selected\" value=\"" + departmentID + "\">Edit second " + u, page);
             Assert.Contains("<option selected=\"selected\" value=\"" + titleID + "\">", page);
 
             page = Site.Text(site.PostBack(path, page, new Dictionary<string, string> {
-                { "__EVENTTARGET", "cboSite" }, { "cboSite", "1" }, { "cboDepartment", departmentID.ToString() }, { "cboJobTitles", titleID.ToString() } }));
+                { "__EVENTTARGET", P + "cboSite" }, { P + "cboSite", "1" }, { P + "cboDepartment", departmentID.ToString() }, { P + "cboJobTitles", titleID.ToString() } }));
             Assert.Contains(">Administration</option>", page);   // the seeded site's department
             Assert.DoesNotContain("Edit second " + u, page);
         }

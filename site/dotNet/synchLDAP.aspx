@@ -1,10 +1,9 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="dotNet_synchLDAP" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="dotNet_synchLDAP" MasterPageFile="~/dotNet/MasterPages/ContentBox.master" %>
 <%@ Register TagPrefix="lg" Namespace="EVVOZO.Lg" Assembly="Globalization" %>
-<!DOCTYPE html>
-<html>
-<head runat="server"><title>EVVOZO</title></head>
-<body>
-<form id="form1" runat="server" defaultbutton="btnConnect">
+<%@ Register TagPrefix="uc" TagName="HelpLink" Src="~/dotNet/WebUserControls/HelpLink.ascx" %>
+<asp:Content ContentPlaceHolderID="ContentTitle" runat="server"><%= ResourceManager.getString("LANG_PREFS.LDAPQUERY") %></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentHelp" runat="server"><uc:HelpLink runat="server" TopicName="ldap" TopicNumber="303" /></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentBody" runat="server"><asp:Panel runat="server" DefaultButton="btnConnect">
   <table>
     <tr><td><lg:LGLabel ID="LGLabel1" runat="server" key="LANG_PREFS.ldap001" AssociatedControlID="txtDomain" /></td><td><asp:TextBox ID="txtDomain" runat="server" /></td></tr>
     <tr><td><lg:LGLabel ID="LGLabel2" runat="server" key="LANG_PREFS.ldap002" AssociatedControlID="txtRootOU" /></td><td><asp:TextBox ID="txtRootOU" runat="server" /></td></tr>
@@ -20,6 +19,4 @@
   </table>
   <asp:Label ID="lblMessage" runat="server" ForeColor="Red" />
   <asp:GridView ID="gvResults" runat="server" />
-</form>
-</body>
-</html>
+</asp:Panel></asp:Content>

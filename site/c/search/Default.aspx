@@ -1,11 +1,10 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="c_search_Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="c_search_Default" MasterPageFile="~/dotNet/MasterPages/ContentBox.master" %>
 <%@ Register TagPrefix="lg" Namespace="EVVOZO.Lg" Assembly="Globalization" %>
 <%@ Register TagPrefix="uc" TagName="DateSelector" Src="~/dotNet/WebUserControl.ascx" %>
-<!DOCTYPE html>
-<html>
-<head runat="server"><title>EVVOZO</title></head>
-<body>
-<form id="form1" runat="server">
+<%@ Register TagPrefix="uc" TagName="HelpLink" Src="~/dotNet/WebUserControls/HelpLink.ascx" %>
+<asp:Content ContentPlaceHolderID="ContentTitle" runat="server"><%= ResourceManager.getString("LANG_SEARCH.SEARCH") %></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentHelp" runat="server"><uc:HelpLink runat="server" TopicName="search" TopicNumber="101" /></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentBody" runat="server">
   <asp:PlaceHolder ID="errorPlaceHolder" runat="server" Visible="false">
     <asp:Label ID="lblError" runat="server" />
     <lg:LGButton ID="btnRefresh" runat="server" key="LANG_SEARCH.REFRESH" Visible="false" />
@@ -52,6 +51,4 @@
       </Columns>
     </asp:GridView>
   </asp:Panel>
-</form>
-</body>
-</html>
+</asp:Content>

@@ -1,10 +1,9 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="ASP.dotNet_c_prefs_users_edit_user" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="ASP.dotNet_c_prefs_users_edit_user" MasterPageFile="~/dotNet/MasterPages/ContentBox.master" %>
 <%@ Register TagPrefix="lg" Namespace="EVVOZO.Lg" Assembly="Globalization" %>
-<!DOCTYPE html>
-<html>
-<head runat="server"><title>EVVOZO</title></head>
-<body>
-<form id="form1" runat="server">
+<%@ Register TagPrefix="uc" TagName="HelpLink" Src="~/dotNet/WebUserControls/HelpLink.ascx" %>
+<asp:Content ContentPlaceHolderID="ContentTitle" runat="server"><%= ResourceManager.getString("LANG_PREFS.EDITUSER") %></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentHelp" runat="server"><uc:HelpLink runat="server" TopicName="edituser" TopicNumber="302" /></asp:Content>
+<asp:Content ContentPlaceHolderID="ContentBody" runat="server">
   <table>
     <tr><td><lg:LGLabel ID="LGLabel1" runat="server" key="LANG_PREFS.RV00333" /></td><td><asp:TextBox ID="txtFirstName" runat="server" /></td></tr>
     <tr><td><lg:LGLabel ID="LGLabel2" runat="server" key="LANG_PREFS.RV00247" /></td><td><asp:TextBox ID="txtMiddleName" runat="server" /></td></tr>
@@ -18,6 +17,4 @@
     <tr><td><lg:LGLabel ID="LGLabel9" runat="server" key="LANG_COMMON.DEPARTMENT" /></td><td><asp:DropDownList ID="cboDepartment" runat="server" /></td></tr>
     <tr><td><lg:LGLabel ID="LGLabel10" runat="server" key="LANG_COMMON.JOB TITLE" /></td><td><asp:DropDownList ID="cboJobTitles" runat="server" /></td></tr>
   </table>
-</form>
-</body>
-</html>
+</asp:Content>
