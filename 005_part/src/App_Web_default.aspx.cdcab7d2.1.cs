@@ -23,9 +23,9 @@ public partial class c_reports_r_Policies_Due_Default : System.Web.UI.Page, IReq
         strSql += "INNER JOIN ";
         strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As DocOwnedCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' GROUP BY OwnerUserID) As OwnerDocCt ON OwnerDocCt.OwnerUserID = v_Users.UserID ";
         strSql += "LEFT JOIN ";
-        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND DateExpire <= " + DB.getDateFormat(System.DateTime.Now.ToUniversalTime()) + " GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
+        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND DateExpire <= " + DB.getDateTimeUTCNow() + " GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
         strSql += "LEFT JOIN ";
-        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND " + DB.getDateFormat(System.DateTime.Now.ToUniversalTime()) + " >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.MONTH, -MonthCt, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
+        strSql += "(SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + EVVOZO.Bll.Constants.getDocumentStatus(EVVOZO.Bll.enDocumentStatus.APPROVED) + "' AND " + DB.getDateTimeUTCNow() + " >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.MONTH, -MonthCt, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
         strSql += "ORDER BY SiteName, DepartmentName, LastName, FirstName";
 
         // Load the report

@@ -42,8 +42,8 @@ namespace EVVOZO.Reports
             sql += string.Format("INNER JOIN v_Departments ON v_Users.DepartmentID = v_Departments.DepartmentID AND v_Users.DepartmentID IN ({0})", safeDeptIDs);
 
             sql += "INNER JOIN (SELECT OwnerUserID, COUNT(DocumentID) As DocOwnedCt FROM v_Documents WHERE Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' GROUP BY OwnerUserID) As OwnerDocCt ON OwnerDocCt.OwnerUserID = v_Users.UserID ";
-            sql += "LEFT JOIN (SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' AND DateExpire <= " + DB.getDateFormat(DateTime.Now.ToUniversalTime()) + " GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
-            sql += "LEFT JOIN (SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' AND " + DB.getDateFormat(DateTime.Now.ToUniversalTime()) + " >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.MONTH, -warnBeforeReview, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
+            sql += "LEFT JOIN (SELECT OwnerUserID, COUNT(DocumentID) As OverDueCt FROM v_Documents WHERE Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' AND DateExpire <= " + DB.getDateTimeUTCNow() + " GROUP BY OwnerUserID) As OwnerOverDueCt ON OwnerOverDueCt.OwnerUserID = v_Users.UserID ";
+            sql += "LEFT JOIN (SELECT OwnerUserID, COUNT(DocumentID) As MonthDueCt FROM v_Documents WHERE Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' AND " + DB.getDateTimeUTCNow() + " >= " + DB.getDateAddSql(EVVOZO.Bll.enDateIntervals.MONTH, -warnBeforeReview, "DateExpire") + " GROUP BY OwnerUserID) As OwnerMonthDueCt ON OwnerMonthDueCt.OwnerUserID = v_Users.UserID ";
 
             sql += "ORDER BY SiteName, DepartmentName, LastName, FirstName";
 

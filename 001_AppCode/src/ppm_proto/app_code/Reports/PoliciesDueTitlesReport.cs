@@ -42,7 +42,7 @@ namespace EVVOZO.Reports {
             SQL += string.Format("INNER JOIN v_Departments ON v_Users.DepartmentID = v_Departments.DepartmentID " +
                 "AND v_Users.DepartmentID IN ({0})", toIdList(deptIDs));
             SQL += "INNER JOIN v_Documents ON v_Documents.OwnerUserID = v_Users.UserID " +
-              "AND " + DB.getDateFormat(System.DateTime.Now.ToUniversalTime()) + " >= " + DB.getDateAddSql(enDateIntervals.MONTH, -warnBeforeReview, "DateExpire") + " " +
+              "AND " + DB.getDateTimeUTCNow() + " >= " + DB.getDateAddSql(enDateIntervals.MONTH, -warnBeforeReview, "DateExpire") + " " +
               "AND v_Documents.Status = '" + Constants.getDocumentStatus(enDocumentStatus.APPROVED) + "' ";
             SQL += "ORDER BY SiteName, DepartmentName, LastName, FirstName";
 
