@@ -58,10 +58,16 @@ namespace EVVOZO.Tests
         public void DocumentsStatsAnswersOnADatabaseWithDocuments()
         {
             int dept;
-            AddDocument(AddOwner("Stats" + Unique, out dept), "Stats policy", 30);
+            int owner = AddOwner("Stats" + Unique, out dept);
+            Site.Scalar("UPDATE Documents SET Version = 7 WHERE DocumentID = " + AddDocument(owner, "Stats policy " + Unique, 30));
+            Site.Scalar("UPDATE Documents SET Status = 'draft' WHERE DocumentID = " + AddDocument(owner, "Stats draft " + Unique, 30));
             var site = new Site();
             site.Login("admin", "admin");
-            Assert.Equal(HttpStatusCode.OK, site.Get("/c/reports/r_Documents_Stats/Default.aspx").StatusCode);
+            var response = site.Get("/c/reports/r_Documents_Stats/Default.aspx");
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            string page = Regex.Replace(Site.Text(response), @">\s+<", "><");
+            Assert.Contains("<td>Stats policy " + Unique + "</td><td>7</td>", page);
+            Assert.DoesNotContain("Stats draft " + Unique, page);
         }
 
         [Fact]

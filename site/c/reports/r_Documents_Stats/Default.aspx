@@ -5,6 +5,7 @@
 <asp:Content ContentPlaceHolderID="ContentHelp" runat="server"><uc:HelpLink runat="server" TopicName="reports" TopicNumber="201" /></asp:Content>
 <asp:Content ContentPlaceHolderID="ContentBody" runat="server">
   <uc:Dialog runat="server" tabCaption="Documents Stats" />
+  <asp:GridView ID="gvReports" runat="server" />
   <asp:Button ID="btnPDF" runat="server" Text="PDF" OnClick="btnPDF_Click" />
   <uc:Dialog runat="server" renderBottom="true" />
 </asp:Content>

@@ -15,6 +15,8 @@ public partial class c_reports_r_Documents_Stats_Default : System.Web.UI.Page
                      "FROM v_Documents WHERE Status = 'approved'";
 
         DataSet dsReports = DB.getDataSet(sql);
+        gvReports.DataSource = dsReports;
+        gvReports.DataBind();
     }
 
     public void getDataSet()
