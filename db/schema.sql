@@ -462,8 +462,13 @@ CREATE TABLE IF NOT EXISTS `xUsersUsers` (
 -- ---------------------------------------------------------------------------------------------
 
 -- Documents that are not deleted and not templates.
--- DaysInDraft/DaysInReview/DaysInApproval: the code keeps no per-state history from which they
--- could be computed reliably, so they are NULL placeholders (INT-typed).
+-- DaysInDraft/DaysInReview/DaysInApproval: whole days from the document's status changes, the Log
+-- rows that LogEntity.addLogEntry writes with Action 'statuschange', Relationship 'doc',
+-- DocumentID1 = the document and TextValue = the status entered:
+--   DaysInDraft    from DateCreated to the first change into a status other than 'draft';
+--   DaysInReview   from the first change into 'processreview' to the next change after it;
+--   DaysInApproval from the first change into 'processapprove' to the next change after it;
+--   NULL where the document has no such row.
 CREATE OR REPLACE SQL SECURITY INVOKER VIEW `v_Documents` AS
 SELECT
   d.`DocumentID`            AS `DocumentID`,
@@ -485,10 +490,21 @@ SELECT
   d.`DateExpire`            AS `DateExpire`,
   d.`ReviewInterval`        AS `ReviewInterval`,
   d.`ReadInterval`          AS `ReadInterval`,
-  CAST(NULL AS INT)         AS `DaysInDraft`,
-  CAST(NULL AS INT)         AS `DaysInReview`,
-  CAST(NULL AS INT)         AS `DaysInApproval`
+  DATEDIFF(s.`LeftDraft`, d.`DateCreated`) AS `DaysInDraft`,
+  DATEDIFF((SELECT MIN(n.`OccuredDateTime`) FROM `Log` n
+            WHERE n.`Action` = 'statuschange' AND n.`Relationship` = 'doc' AND n.`DocumentID1` = d.`DocumentID`
+              AND n.`OccuredDateTime` > s.`IntoReview`), s.`IntoReview`) AS `DaysInReview`,
+  DATEDIFF((SELECT MIN(n.`OccuredDateTime`) FROM `Log` n
+            WHERE n.`Action` = 'statuschange' AND n.`Relationship` = 'doc' AND n.`DocumentID1` = d.`DocumentID`
+              AND n.`OccuredDateTime` > s.`IntoApproval`), s.`IntoApproval`) AS `DaysInApproval`
 FROM `Documents` d
+LEFT JOIN (SELECT l.`DocumentID1`,
+                  MIN(CASE WHEN l.`TextValue` <> 'draft' THEN l.`OccuredDateTime` END)          AS `LeftDraft`,
+                  MIN(CASE WHEN l.`TextValue` = 'processreview' THEN l.`OccuredDateTime` END)  AS `IntoReview`,
+                  MIN(CASE WHEN l.`TextValue` = 'processapprove' THEN l.`OccuredDateTime` END) AS `IntoApproval`
+           FROM `Log` l
+           WHERE l.`Action` = 'statuschange' AND l.`Relationship` = 'doc'
+           GROUP BY l.`DocumentID1`) s ON s.`DocumentID1` = d.`DocumentID`
 WHERE COALESCE(d.`Deleted`, 0) = 0
   AND COALESCE(d.`IsTemplate`, 0) = 0;
 

@@ -59,14 +59,18 @@ namespace EVVOZO.Tests
         {
             int dept;
             int owner = AddOwner("Stats" + Unique, out dept);
-            Site.Scalar("UPDATE Documents SET Version = 7 WHERE DocumentID = " + AddDocument(owner, "Stats policy " + Unique, 30));
+            int doc = AddDocument(owner, "Stats policy " + Unique, 30);
+            Site.Scalar("UPDATE Documents SET Version = 7, DateCreated = '2026-01-01' WHERE DocumentID = " + doc);
+            foreach (string change in new[] { "statuschange','processreview','2026-01-03", "rename','Renamed','2026-01-05",
+                                               "statuschange','processapprove','2026-01-08", "statuschange','approved','2026-01-09" })
+                Site.Scalar("INSERT INTO Log (Action, TextValue, OccuredDateTime, Relationship, DocumentID1) VALUES ('" + change + "', 'doc', " + doc + ")");
             Site.Scalar("UPDATE Documents SET Status = 'draft' WHERE DocumentID = " + AddDocument(owner, "Stats draft " + Unique, 30));
             var site = new Site();
             site.Login("admin", "admin");
             var response = site.Get("/c/reports/r_Documents_Stats/Default.aspx");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             string page = Regex.Replace(Site.Text(response), @">\s+<", "><");
-            Assert.Contains("<td>Stats policy " + Unique + "</td><td>7</td>", page);
+            Assert.Contains("<td>Stats policy " + Unique + "</td><td>7</td><td>2</td><td>5</td><td>1</td>", page);   // days in draft, review, approval
             Assert.DoesNotContain("Stats draft " + Unique, page);
         }
 
