@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # EVVOZO: install what is missing, build, set up MariaDB, start the site, run the tests.
 #   ./run.sh test    everything from a clean checkout, then the tests (prints "N passed, N failed")
-#   ./run.sh start   build, start MariaDB and the site (keeps the data), print the URL
-#   ./run.sh stop    stop the site
+#   ./run.sh start   build, start MariaDB, the site (keeps the data), the SMTP server and the directory, print the URL
+#   ./run.sh stop    stop the site, the SMTP server and the directory
 set -eu
 ROOT=$(cd "$(dirname "$0")" && pwd)
 PORT=${EVVOZO_PORT:-8080}
@@ -12,11 +12,11 @@ DB_NAME=${EVVOZO_DB:-evvozo} DB_USER=evvozo DB_PASS=evvozo
 
 install() {
   local missing=""
-  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3 slapd ldap-utils; do
+  for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server python3 python3-aiosmtpd slapd ldap-utils; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
   done
   if [ -n "$missing" ]; then
-    echo "slapd slapd/no_configuration boolean true" | debconf-set-selections   # the tests run their own slapd
+    echo "slapd slapd/no_configuration boolean true" | debconf-set-selections   # start_ldap and the tests run their own slapd
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
   fi
@@ -82,7 +82,38 @@ stop_site() {
     kill -- -"$pid" 2>/dev/null || true
     for i in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done   # until its port is free
   fi
-  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid"
+  for f in mail slapd; do   # start's SMTP server and directory
+    [ -f "$RUN/$f.pid" ] || continue
+    local pid=$(cat "$RUN/$f.pid")
+    kill "$pid" 2>/dev/null || true
+    for i in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done   # until its port is free
+  done
+  rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid" "$RUN/mail.pid" "$RUN/slapd.pid"
+}
+
+start_mail() {   # an SMTP server on 127.0.0.1:25 that prints each message it receives to .run/mail.log
+  (cd / && PYTHONUNBUFFERED=1 exec setsid /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:25) > "$RUN/mail.log" 2>&1 < /dev/null &
+  echo $! > "$RUN/mail.pid"
+}
+
+start_ldap() {   # slapd on 127.0.0.1:389 serving stubs/ldap (a stand-in for Active Directory), loaded afresh
+  rm -rf "$RUN/ldap" && mkdir -p "$RUN/ldap/data"
+  cat > "$RUN/ldap/slapd.conf" <<CONF
+include /etc/ldap/schema/core.schema
+include /etc/ldap/schema/cosine.schema
+include /etc/ldap/schema/inetorgperson.schema
+include $ROOT/stubs/ldap/ad.schema
+pidfile $RUN/slapd.pid
+modulepath /usr/lib/ldap
+moduleload back_mdb
+database mdb
+suffix "dc=evvozo,dc=test"
+rootdn "cn=admin,dc=evvozo,dc=test"
+rootpw secret
+directory $RUN/ldap/data
+CONF
+  slapadd -f "$RUN/ldap/slapd.conf" -l "$ROOT/stubs/ldap/directory.ldif"
+  slapd -f "$RUN/ldap/slapd.conf" -h ldap://127.0.0.1:389/
 }
 
 hosts() {    # the mail host ProcessMailQueue.aspx names, on this machine
@@ -106,7 +137,7 @@ case "${1:-}" in
   test)  install; build; start_db; load_db; hosts; start_site; run_tests ;;
   start) install; build; start_db
          mysql -e "USE $DB_NAME" 2>/dev/null || load_db
-         start_site ;;
+         hosts; start_site; start_mail; start_ldap ;;
   stop)  stop_site ;;
   *) echo "usage: $0 test|start|stop"; exit 2 ;;
 esac

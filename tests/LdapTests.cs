@@ -11,7 +11,7 @@ using Xunit;
 
 namespace EVVOZO.Tests
 {
-    /// <summary>A private OpenLDAP server on 127.0.0.1 with the directory of tests/ldap, in a temporary folder.</summary>
+    /// <summary>A private OpenLDAP server on 127.0.0.1 with the directory of stubs/ldap, in a temporary folder.</summary>
     public class Slapd : IDisposable
     {
         public const string Suffix = "dc=evvozo,dc=test", Admin = "cn=admin,dc=evvozo,dc=test", Password = "secret";
@@ -21,7 +21,7 @@ namespace EVVOZO.Tests
 
         public Slapd()
         {
-            string ldap = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Slapd).Assembly.Location), "..", "ldap"));
+            string ldap = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Slapd).Assembly.Location), "..", "..", "stubs", "ldap"));
             Directory.CreateDirectory(Path.Combine(dir, "data"));
             string conf = Path.Combine(dir, "slapd.conf");
             File.WriteAllText(conf, string.Join("\n",
