@@ -77,15 +77,10 @@ CONF
 
 stop_site() {
   [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
-  if [ -f "$RUN/fastcgi.pid" ]; then
-    local pid=$(cat "$RUN/fastcgi.pid")
-    kill -- -"$pid" 2>/dev/null || true
-    for i in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done   # until its port is free
-  fi
-  for f in mail slapd; do   # start's SMTP server and directory
+  for f in fastcgi mail slapd; do   # the host, and start's SMTP server and directory: each leads its process group
     [ -f "$RUN/$f.pid" ] || continue
     local pid=$(cat "$RUN/$f.pid")
-    kill "$pid" 2>/dev/null || true
+    kill -- -"$pid" 2>/dev/null || true
     for i in $(seq 50); do kill -0 "$pid" 2>/dev/null || break; sleep 0.2; done   # until its port is free
   done
   rm -f "$RUN/nginx.pid" "$RUN/fastcgi.pid" "$RUN/mail.pid" "$RUN/slapd.pid"
