@@ -80,8 +80,8 @@ public class AdvSearch
         //Format the or search condition
         if (orSearchWords != "" && searchCondition != "")
             searchCondition += " AND (" + formatSearchWords(orSearchWords, " OR ") + ")";
-        else
-            searchCondition += formatSearchWords(orSearchWords, " OR ");
+        else if (stripExtraSpaces(orSearchWords) != "")
+            searchCondition += "(" + formatSearchWords(orSearchWords, " OR ") + ")";
 
         //Format the exact phrase condition
         if (exactPhrase != "")
@@ -403,7 +403,7 @@ public class AdvSearch
             }
             else
             {
-                statusSql = "AND Status IN (" + statusSql + ") ";
+                statusSql = (statusSql == "") ? "AND 1 = 0 " : "AND Status IN (" + statusSql + ") ";
             }
         }
         else
@@ -496,7 +496,7 @@ public class AdvSearch
             {
                 if (searchWords[i] != "")
                 {
-                    Regex re = new Regex(@"\b" + searchWords[i] + @"\b", RegexOptions.IgnoreCase);
+                    Regex re = new Regex(@"\b" + Regex.Escape(searchWords[i]) + @"\b", RegexOptions.IgnoreCase);
 
                     inputText = re.Replace(inputText, new MatchEvaluator(replaceKeywords));
 
@@ -542,7 +542,7 @@ public class AdvSearch
         {
             if (searchWords[i] != "")
             {
-                re = new Regex(@"\b" + searchWords[i] + @"\b", RegexOptions.IgnoreCase);
+                re = new Regex(@"\b" + Regex.Escape(searchWords[i]) + @"\b", RegexOptions.IgnoreCase);
                 Match m = re.Match(inputText);
                 if (m.Success)
                 {
@@ -591,7 +591,7 @@ public class AdvSearch
             bool secondStringContainsFirstWord = true;
             foreach (string w in matchedWords)
             {
-                re = new Regex(@"\b" + w + @"\b", RegexOptions.IgnoreCase);
+                re = new Regex(@"\b" + Regex.Escape(w) + @"\b", RegexOptions.IgnoreCase);
                 if (!re.IsMatch(context[0]))
                 {
                     secondStringContainsFirstWord = false;
