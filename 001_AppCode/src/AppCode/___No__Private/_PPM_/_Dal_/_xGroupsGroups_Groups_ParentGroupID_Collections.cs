@@ -297,7 +297,8 @@ namespace EVVOZO.Dal {
 				whereCondition = whereCondition + string.Format("xGroupsGroups.parentGroupID={0} and ", _xGroupsGroups.parentGroupID);
 			whereCondition = whereCondition + string.Format("xGroupsGroups.parentGroupTypeID IN ({0}) and ", Array_Extended.implode(groupTypeIds, ","));
 			if (this.Groups_archivedChanged)
-				whereCondition = whereCondition + string.Format("Groups.archived={0} and ", Convert.ToInt32(_Groups.archived));
+				if (!(_Groups.archived)) whereCondition = whereCondition + string.Format("(Groups.archived={0} or Groups.archived is null) and ", Convert.ToInt32(_Groups.archived));
+				else whereCondition = whereCondition + string.Format("Groups.archived={0} and ", Convert.ToInt32(_Groups.archived));
 			if (this.Groups_commentsChanged)
 				whereCondition = whereCondition + string.Format("Groups.comments={0} and ", DB.fixQuotes(_Groups.comments));
 			if (this.Groups_dateFormatChanged)
@@ -305,7 +306,8 @@ namespace EVVOZO.Dal {
 			if (this.Groups_defaultSortChanged)
 				whereCondition = whereCondition + string.Format("Groups.defaultSort={0} and ", DB.fixQuotes(_Groups.defaultSort));
 			if (this.Groups_deletedChanged)
-				whereCondition = whereCondition + string.Format("Groups.deleted={0} and ", Convert.ToInt32(_Groups.deleted));
+				if (!(_Groups.deleted)) whereCondition = whereCondition + string.Format("(Groups.deleted={0} or Groups.deleted is null) and ", Convert.ToInt32(_Groups.deleted));
+				else whereCondition = whereCondition + string.Format("Groups.deleted={0} and ", Convert.ToInt32(_Groups.deleted));
 			if (this.Groups_groupIDChanged)
 				whereCondition = whereCondition + string.Format("Groups.groupID={0} and ", _Groups.groupID);
 			if (this.Groups_groupNameChanged)
@@ -313,7 +315,8 @@ namespace EVVOZO.Dal {
 			if (this.Groups_groupTypeIDChanged)
 				whereCondition = whereCondition + string.Format("Groups.groupTypeID={0} and ", _Groups.groupTypeID);
 			if (this.Groups_inactiveChanged)
-				whereCondition = whereCondition + string.Format("Groups.inactive={0} and ", Convert.ToInt32(_Groups.inactive));
+				if (!(_Groups.inactive)) whereCondition = whereCondition + string.Format("(Groups.inactive={0} or Groups.inactive is null) and ", Convert.ToInt32(_Groups.inactive));
+				else whereCondition = whereCondition + string.Format("Groups.inactive={0} and ", Convert.ToInt32(_Groups.inactive));
 			if (this.Groups_languageCodeChanged)
 				whereCondition = whereCondition + string.Format("Groups.languageCode={0} and ", DB.fixQuotes(_Groups.languageCode));
 			if (this.Groups_listOrderChanged)
