@@ -585,6 +585,11 @@ namespace EVVOZO.Dal
         private bool userIDChanged;
         private int _userRevised;
         private bool userRevisedChanged;
+        private int origDocumentID;
+        private int origInternalProcessNumber;
+        private int origProcessLevel;
+        private string origType;
+        private int origUserID;
         public string comments
         {
             get
@@ -897,7 +902,7 @@ namespace EVVOZO.Dal
 
                 setClause = setClause.Trim(new[] { ',' });
                 var query = string.Format("update xDocumentsUsers set {0} ", setClause);
-                var whereClause = string.Format("documentID={0} and internalProcessNumber={1} and processLevel={2} and type={3} and userID={4} ", this.documentID, this.internalProcessNumber, this.processLevel, DB.fixQuotes(this.type), this.userID);
+                var whereClause = string.Format("documentID={0} and internalProcessNumber={1} and processLevel={2} and type={3} and userID={4} ", this.origDocumentID, this.origInternalProcessNumber, this.origProcessLevel, DB.fixQuotes(this.origType), this.origUserID);
                 DB.execute(string.Format("{0} where {1}", query, whereClause));
                 this.cleanVars();
             }
@@ -916,6 +921,11 @@ namespace EVVOZO.Dal
             this.typeChanged = false;
             this.userIDChanged = false;
             this.userRevisedChanged = false;
+            this.origDocumentID = this.documentID;
+            this.origInternalProcessNumber = this.internalProcessNumber;
+            this.origProcessLevel = this.processLevel;
+            this.origType = this.type;
+            this.origUserID = this.userID;
         }
 
         private string generateWhereClause()
