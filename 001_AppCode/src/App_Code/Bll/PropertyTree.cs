@@ -399,11 +399,11 @@ namespace EVVOZO.Bll
 				}
 			}
 
-			EVVOZO.Dal.UsersCollection alwaysApprovers = new EVVOZO.Dal.UsersCollection();
-			navItemsCollection.alwaysApprover = true;
-			navItemsCollection.deleted = false;
-			navItemsCollection.archived = false;
-			navItemsCollection.loadDataBySite(siteID);
+			ApproversCollection alwaysApprovers = new ApproversCollection();
+			alwaysApprovers.alwaysApprover = true;
+			alwaysApprovers.deleted = false;
+			alwaysApprovers.archived = false;
+			alwaysApprovers.loadDataBySite(siteID);
 
 
 			foreach (UsersEntity navItem in alwaysApprovers.getArrayList())
@@ -596,7 +596,7 @@ namespace EVVOZO.Bll
 
 			foreach (EVVOZO.Dal.Log_Groups_GroupID2 department in logDepartments.getArrayList())
 			{		
-				departmentIDs [i] = department.Log_groupID1;
+				departmentIDs [i] = department.Log_groupID2;
 				i++;
 			}
 
@@ -639,7 +639,7 @@ namespace EVVOZO.Bll
 
 			foreach (EVVOZO.Dal.Log_Groups_GroupID2 department in logDepartments.getArrayList())
 			{
-				System.Data.DataRow[] dataRow = DB.tableLocate("GroupID", department.Log_groupID1.ToString(), data.Tables[0], false);
+				System.Data.DataRow[] dataRow = DB.tableLocate("GroupID", department.Log_groupID2.ToString(), data.Tables[0], false);
 
 				int count = 0;
 				if (dataRow.Length > 0)
@@ -655,7 +655,7 @@ namespace EVVOZO.Bll
 						item.documentCount = 0;
 					else
 						item.documentCount = count;
-					item.propertyID = department.Log_groupID1;
+					item.propertyID = department.Log_groupID2;
 
 					arrayList.Add(item);
 				}
