@@ -247,7 +247,7 @@ namespace EVVOZO.Dal
                 whereClause = " where " + whereClause.Substring(0, whereClause.Length - 4);
             }
 
-            string sql = string.Format("select QuizAttempts.dateFinished as QuizAttempts_dateFinished,QuizAttempts.dateStarted as QuizAttempts_dateStarted,QuizAttempts.grade as QuizAttempts_grade,QuizAttempts.internalProcessNumber as QuizAttempts_internalProcessNumber,QuizAttempts.quizAttemptID as QuizAttempts_quizAttemptID,QuizAttempts.quizID as QuizAttempts_quizID,QuizAttempts.userID as QuizAttempts_userID,Quizzes.documentID as Quizzes_documentID,Quizzes.inactive as Quizzes_inactive,Quizzes.intervalMonths as Quizzes_intervalMonths,Quizzes.passingPercent as Quizzes_passingPercent,Quizzes.quizID as Quizzes_quizID from QuizAttempts inner join Quizzes on QuizAttempts.QuizID = Quizzes.QuizID {0}", whereClause);
+            string sql = string.Format("select QuizAttempts.dateFinished as QuizAttempts_dateFinished,QuizAttempts.dateStarted as QuizAttempts_dateStarted,QuizAttempts.grade as QuizAttempts_grade,QuizAttempts.internalProcessNumber as QuizAttempts_internalProcessNumber,QuizAttempts.quizAttemptID as QuizAttempts_quizAttemptID,QuizAttempts.quizID as QuizAttempts_quizID,QuizAttempts.userID as QuizAttempts_userID,Quizzes.documentID as Quizzes_documentID,Quizzes.inactive as Quizzes_inactive,Quizzes.intervalMonths as Quizzes_intervalMonths,Quizzes.passingPercent as Quizzes_passingPercent,Quizzes.quizID as Quizzes_quizID from QuizAttempts inner join Quizzes on QuizAttempts.QuizID = Quizzes.QuizID {0}{1}", whereClause, string.IsNullOrEmpty(orderByField) ? "" : " order by " + orderByField);
             DataSet ds = DB.getDataSet(sql);
             if (ds.Tables["ds"].Rows.Count > 0)
             {
