@@ -18,6 +18,8 @@ namespace EVVOZO.Dal
         private bool groupIDChanged;
         private string _permissionCode;
         private bool permissionCodeChanged;
+        private int _origGroupID;
+        private string _origPermissionCode;
 
         #endregion
         #region Getter and Setter
@@ -46,7 +48,8 @@ namespace EVVOZO.Dal
                                         whereClause);
                 DataSet ds = DB.getDataSet(sql);
                 assignClassVarsFromDataSet(ds);
-                cleanVars();
+                if (!isNew)
+                    cleanVars();
             }
             public void delete() {
                 string sql = string.Format("delete from xGroupsPermissions " +
@@ -82,8 +85,10 @@ namespace EVVOZO.Dal
                         sqlIntro += string.Format("permissionCode={0},", DB.fixQuotes(permissionCode));
                     }
                     sqlIntro = sqlIntro.Trim(new char[] { ',' });
+                    if (sqlIntro.Length == 0)
+                        return;
                     string sql = string.Format("update xGroupsPermissions set {0} ", sqlIntro);
-                    string sqlWhere = string.Format("groupID={0} and permissionCode={1} ", groupID, DB.fixQuotes(permissionCode));
+                    string sqlWhere = string.Format("groupID={0} and permissionCode={1} ", _origGroupID, DB.fixQuotes(_origPermissionCode));
                     DB.execute(string.Format("{0} where {1}", sql, sqlWhere));
                     cleanVars();
                 }
@@ -95,6 +100,8 @@ namespace EVVOZO.Dal
         private void cleanVars() {
             groupIDChanged = false;
             permissionCodeChanged = false;
+            _origGroupID = _groupID;
+            _origPermissionCode = _permissionCode;
         
         }
             #region Common methods
