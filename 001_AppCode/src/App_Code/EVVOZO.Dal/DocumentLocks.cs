@@ -9,6 +9,7 @@ namespace EVVOZO.Dal
 
 		private int _documentID;
 		private bool documentIDChanged;
+		private int _originalDocumentID;
 		private string _lockReason;
 		private bool lockReasonChanged;
 		private DateTime? _updateDateTime;
@@ -112,9 +113,10 @@ namespace EVVOZO.Dal
 				}
 
 				strSet = strSet.Trim(',');
+				if (strSet.Length == 0) return;
 
 				string strSql = string.Format("update DocumentLocks set {0} ", strSet);
-				string strWhere = string.Format("documentID={0} ", documentID);
+				string strWhere = string.Format("documentID={0} ", _originalDocumentID);
 				DB.execute(strSql + "where " + strWhere);
 
 				cleanVars();
@@ -122,6 +124,7 @@ namespace EVVOZO.Dal
 		}
 
 		private void cleanVars() {
+			_originalDocumentID = _documentID;
 			documentIDChanged = false;
 			lockReasonChanged = false;
 			updateDateTimeChanged = false;
