@@ -479,7 +479,7 @@ namespace EVVOZO.Dal
 ,Groups.timeFormat as Groups_timeFormat
 ,Groups.timeZone as Groups_timeZone from xDocumentsGroups
  inner join Groups on xDocumentsGroups.GroupID = Groups.GroupID
-{0}",whereClause);
+{0}{1}",whereClause, String.IsNullOrEmpty(orderByField) ? "" : " order by " + orderByField);
 			DataSet ds = DB.getDataSet(sql);
 			if (ds.Tables["ds"].Rows.Count > 0)
 			{
