@@ -89,8 +89,8 @@ public class Message
     {
         //don't make this part of the constructor. The object will still get constructed even if the sending fails.
         bool sendResult;
-        if ((smtpServer == "") || (smtpPort == 0) ||
-            (recipient.emailAddress == "") || (senderAddress == "")) //queue!!!
+        if ((sendStatus == null) && ((smtpServer == "") || (smtpPort == 0) ||
+            (recipient.emailAddress == "") || (senderAddress == ""))) //queue!!!
             sendResult = insertMessage();
         else if (sendStatus != null) //queue!!!
             sendResult = insertMessageSendStatus();
