@@ -32,6 +32,8 @@ public class XMLConfig
     {
         CheckConfigFile();
         string name = "SNode_" + xPath;
+        lock (xml_doc)
+        {
         if (_xmlValues.ContainsKey(name))
         {
             return (XmlNode)_xmlValues[name];
@@ -41,6 +43,7 @@ public class XMLConfig
             XmlNode n = SelectSingleNode(xPath);
             _xmlValues.Add(name, n);
             return n;
+        }
         }
     }
 
