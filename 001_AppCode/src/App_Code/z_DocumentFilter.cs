@@ -68,15 +68,15 @@ using EVVOZO.Dal;
                 }
             }
 
-            if (strSQL.StartsWith(" and"))
-            {
-                strSQL = strSQL.Substring(4);
-            }
-
             //append original search terms if they existed in the filters
             if (searchWordsFields[0] != "" || searchWordsFields[1] != "" || searchWordsFields[2] != "")
             {
                 strSQL += formatSearchWords(searchWords, searchWordsFields);
+            }
+
+            if (strSQL.StartsWith(" and"))
+            {
+                strSQL = strSQL.Substring(4);
             }
 
             return strSQL;
@@ -306,6 +306,10 @@ using EVVOZO.Dal;
                 string searchField = "";
 
                 string soWord = ((string)arrSearchWords[i]).Trim();
+                if (soWord.Length == 0)
+                {
+                    continue;
+                }
                 string preWord = soWord.Substring(0, 1);
                 soWord = soWord.Trim(new char[] { '|', '+', '-' });
 
