@@ -17,6 +17,9 @@ namespace EVVOZO.Dal
       private bool typeChanged;
 		private int _userID;
       private bool userIDChanged;
+		private int _savedGroupID;
+		private string _savedType;
+		private int _savedUserID;
 		private string _comments;
       private bool commentsChanged;
 		private int _groupTypeID;
@@ -142,7 +145,10 @@ namespace EVVOZO.Dal
 
             DataSet ds = DB.getDataSet(strSQL);
             assignClassVarsFromDataSet(ds);
-			cleanVars();
+			if (!isNew)
+			{
+				cleanVars();
+			}
         }
 		
 		/// <summary>
@@ -244,21 +250,27 @@ namespace EVVOZO.Dal
 				string strSQLUpdateText = String.Format("update xUsersGroups set {0} ", strSQLSetValues);
 			
                 string strSQLWhereClause = String.Format("{0}={1} and {2}={3} and {4}={5} ",
-                "groupID", groupID,
-                "type", DB.fixQuotes(type),
-                "userID", userID);
+                "groupID", _savedGroupID,
+                "type", DB.fixQuotes(_savedType),
+                "userID", _savedUserID);
 
-				DB.execute(String.Format("{0} where {1}", strSQLUpdateText, strSQLWhereClause));
+				if (strSQLSetValues.Length > 0)
+				{
+					DB.execute(String.Format("{0} where {1}", strSQLUpdateText, strSQLWhereClause));
+				}
                 cleanVars();
 			}
         }
 
         /// <summary>
-        /// resets all the boolean values when a change is made, used after loading or saving 
-        /// the class from the database.
+        /// resets all the boolean values when a change is made and records the current key values,
+        /// used after loading or saving the class from the database.
         /// </summary>
         private void cleanVars()
         {
+            _savedGroupID = _groupID;
+            _savedType = _type;
+            _savedUserID = _userID;
             commentsChanged = false;
             groupIDChanged = false;
             groupTypeIDChanged = false;
