@@ -28,6 +28,10 @@ namespace EVVOZO.Dal
         private bool processLevelChanged;
  		private string _type;
         private bool typeChanged;
+        private int _origDocumentID;
+        private int _origGroupID;
+        private int _origProcessLevel;
+        private string _origType;
         #endregion
 
 
@@ -225,8 +229,9 @@ namespace EVVOZO.Dal
 				setStatement = setStatement.Trim(',');
 	
 				string sqlStrClause = string.Format("update xDocumentsGroups set {0} ", setStatement);
-				string whereClause = string.Format(@"documentID={0} and groupID={1} and processLevel={2} and type={3} ", documentID, groupID, processLevel, DB.fixQuotes(type));
-				DB.execute( string.Format("{0} where {1}", sqlStrClause, whereClause) );
+				string whereClause = string.Format(@"documentID={0} and groupID={1} and processLevel={2} and type={3} ", _origDocumentID, _origGroupID, _origProcessLevel, DB.fixQuotes(_origType));
+				if (setStatement.Length > 0)
+					DB.execute( string.Format("{0} where {1}", sqlStrClause, whereClause) );
 	
 				cleanVars();
 	       }
@@ -250,6 +255,10 @@ namespace EVVOZO.Dal
            	this.isStickyChanged = false;
            	this.processLevelChanged = false;
            	this.typeChanged = false;
+           	this._origDocumentID = _documentID;
+           	this._origGroupID = _groupID;
+           	this._origProcessLevel = _processLevel;
+           	this._origType = _type;
         }
 
         ///<summary>
