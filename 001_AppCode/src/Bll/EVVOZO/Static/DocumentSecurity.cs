@@ -66,7 +66,7 @@ public class DocumentSecurity
             return false;
         }
 
-        if (document.viewType == Constants.getDocumentViewType(enDocumentViewType.PRIVATE))
+        if (document.viewType != Constants.getDocumentViewType(enDocumentViewType.SPECIFIED))
         {
             return hasPermissionToViewStatus(user, document.status);
 
