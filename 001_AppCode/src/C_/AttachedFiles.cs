@@ -131,6 +131,8 @@ namespace EVVOZO.Dal
                 if (userFileNameChanged)	{ updates += String.Format("userFileName={0},", DB.fixQuotes(userFileName)); }
 
                 updates = updates.Trim(',');
+                if (updates.Length == 0)
+                    return;
 
                 string sql = String.Format("update AttachedFiles"
                                            + " set {0} ", updates);
