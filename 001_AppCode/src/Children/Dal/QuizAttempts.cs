@@ -217,6 +217,7 @@ using EVVOZO.Bll;
 						paramsUpdate += string.Format("userID={0},",userID);
 					}
 					paramsUpdate = paramsUpdate.Trim(new char[]{','});
+					if (paramsUpdate.Length == 0) return;
 					sqlq = string.Format("update QuizAttempts set {0} ",paramsUpdate);
 					whereClause = string.Format("quizAttemptID={0} ",quizAttemptID);
 
@@ -490,11 +491,11 @@ namespace EVVOZO.Dal
 
 			if (dateFinishedChanged) 
 			{
-				whereClause += string.Format("dateFinished='{0}' and ",dateFinished);
+				whereClause += string.Format("dateFinished={0} and ",DB.getDateFormat(dateFinished));
 			}
 			if (dateStartedChanged) 
 			{
-				whereClause += string.Format("dateStarted='{0}' and ",dateStarted);
+				whereClause += string.Format("dateStarted={0} and ",DB.getDateFormat(dateStarted));
 			}
 			if (gradeChanged) 
 			{
