@@ -122,7 +122,7 @@ namespace Zip
 				if(outputFileName != null)
 					zipFileName = outputFileName;
 				else
-					zipFileName = sPath.Substring(sPath.LastIndexOf(separator) + 1).Replace(file.Extension, ".zip");
+					zipFileName = file.Name.Substring(0, file.Name.Length - file.Extension.Length) + ".zip";
 
 				fos = new FileOutputStream(sPath.Replace(file.Name, zipFileName));
 				zos = new ZipOutputStream(fos);
@@ -179,7 +179,14 @@ namespace Zip
 		public void ExtractZipFile(string unzipFileName, string path, FilterEntryMethod filter)
 		{						
 			ZipFile zFile = new ZipFile(unzipFileName);
-			this.ExtractZipFile(zFile, path, filter);
+			try
+			{
+				this.ExtractZipFile(zFile, path, filter);
+			}
+			finally
+			{
+				zFile.close();
+			}
 		}
 		/// <summary>
 		/// Uncompress a ZipFile
@@ -202,7 +209,7 @@ namespace Zip
 						{
 							// Get the output filename and path
 							string fileName = Path.GetFileName(entry.getName());
-							string savePath = Path.Combine(path, Path.GetDirectoryName(entry.getName()));
+							string savePath = Path.Combine(baseDir, Path.GetDirectoryName(entry.getName()));
 							string targetPath = Path.GetFullPath(Path.Combine(savePath, fileName));
 							if (!targetPath.StartsWith(baseRoot, StringComparison.OrdinalIgnoreCase))
 							{
@@ -294,15 +301,8 @@ namespace Zip
 		/// <param name="dest"></param>
 		private void CopyStream(FileInputStream src, ZipOutputStream dest)
 		{
-			InputStreamReader reader = new InputStreamReader(src);
-			OutputStreamWriter writer = new OutputStreamWriter(dest);
-
-			while(reader.ready())
-			{
-				writer.write(reader.read());
-			}
-
-			writer.flush();
+			this.CopyStream((InputStream)src, (OutputStream)dest);
+			dest.flush();
 		}
 
 
