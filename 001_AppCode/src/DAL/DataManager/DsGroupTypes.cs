@@ -138,6 +138,8 @@ namespace EVVOZO.Dal
 			}
 
 			set_clause=set_clause.Trim(',');
+			if (set_clause.Length==0)
+				return;
 			// since we're here it must not be a new object
 			string sql_update=string.Format("update GroupTypes set {0} ",set_clause);
 			string sql_where=string.Format("groupTypeID={0} ",groupTypeID);
