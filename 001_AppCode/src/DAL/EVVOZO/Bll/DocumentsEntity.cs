@@ -189,7 +189,7 @@ namespace EVVOZO.Bll
                 {
                     int[] groupTypeIDs = { 9, 12 };
                     _approverGroups = new DocumentGroupsCollection(documentID,
-                            groupTypeIDs, enDocumentAssignmentType.REVIEWER, false);
+                            groupTypeIDs, enDocumentAssignmentType.APPROVER, false);
                 }
                 return _approverGroups;
             }
@@ -262,7 +262,7 @@ namespace EVVOZO.Bll
         {
             try
             {
-                using (System.IO.Stream stream = System.IO.File.OpenWrite(filePath))
+                using (System.IO.Stream stream = System.IO.File.Create(filePath))
                 {
                     DocumentDataCollection document = new DocumentDataCollection();
                     document.documentID = documentID;
