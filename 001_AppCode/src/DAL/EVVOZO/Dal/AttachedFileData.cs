@@ -66,7 +66,8 @@ namespace EVVOZO.Dal
             ds = DB.getDataSet(query);
             assignClassVarsFromDataSet(ds);
 
-            cleanVars();
+            if (!isNew)
+                cleanVars();
         }
         public void delete()
         {
