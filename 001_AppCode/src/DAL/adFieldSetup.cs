@@ -141,7 +141,7 @@ namespace EVVOZO.Dal
             string sqlUpdateStr = string.Format("update adFieldSetup set {0} ",updateStr);
             string sqlWhereStr = string.Format("fieldID={0} ", fieldID);
 
-            DB.execute(	string.Format("{0} where {1}",sqlUpdateStr,sqlWhereStr));
+            if(updateStr.Length > 0) DB.execute(	string.Format("{0} where {1}",sqlUpdateStr,sqlWhereStr));
             cleanVars();
          }
       }
