@@ -154,7 +154,8 @@ namespace EVVOZO.Dal
 				
 				string sql = String.Format("update xDocumentsGroupTypes set {0} ",updateStr);
 				string whereStr = String.Format("documentID={0} and groupTypeID={1} ", documentID , groupTypeID);
-                DB.execute(String.Format("{0} where {1}", sql, whereStr));
+				if (updateStr.Length > 0)
+                	DB.execute(String.Format("{0} where {1}", sql, whereStr));
 				//must reset all the changed vars
 				this.cleanVars();
 			}
