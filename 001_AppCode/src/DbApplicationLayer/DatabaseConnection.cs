@@ -121,6 +121,8 @@ namespace EVVOZO.Database
                     " VALUES ({1}, {2}, @Data)", 
                         tableName, idFieldValue, ct);
                 sql.Connection = connection ;
+                if (isTransaction())
+                    sql.Transaction = transaction;
 
 				p1.ParameterName = "@Data";
 				p1.SqlDbType = SqlDbType.Image;
@@ -159,6 +161,8 @@ namespace EVVOZO.Database
                 sql = string.Format(sql,
                     tableName, idFieldName, idFieldValue, i);
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand (sql, connection);
+                if (isTransaction())
+                    cmd.Transaction = transaction;
                 System.Data.SqlClient.SqlDataReader dr = cmd.ExecuteReader  ();
 
                 if (dr.Read())
@@ -219,7 +223,7 @@ namespace EVVOZO.Database
             return string.Format("DATEADD({0}, {1}, {2})",
                  getDateInterval(interval),
                 number.ToString(),
-                "'" + date.ToString() + "'");
+                "'" + date.ToString("s") + "'");
         }
 
         public override string getDateDiffSql(Bll.enDateIntervals interval, string dateField1, string dateField2)
@@ -234,21 +238,21 @@ namespace EVVOZO.Database
             return string.Format("DateDiff({0},{1},{2})",
                 getDateInterval(interval),
                 dateField1,
-                "'" + date2.ToString() + "'");
+                "'" + date2.ToString("s") + "'");
         }
         public override string getDateDiffSql(Bll.enDateIntervals interval, DateTime date1, string dateField2)
         {
             return string.Format("DateDiff({0},{1},{2})",
                 getDateInterval(interval),
-                "'" + date1.ToString() + "'",
+                "'" + date1.ToString("s") + "'",
                 dateField2);
         }
         public override string getDateDiffSql(Bll.enDateIntervals interval, DateTime date1, DateTime date2)
         {
             return string.Format("DateDiff({0},{1},{2})",
                 getDateInterval(interval),
-                "'" + date1.ToString() + "'",
-                "'" + date2.ToString() + "'");
+                "'" + date1.ToString("s") + "'",
+                "'" + date2.ToString("s") + "'");
         }
         public override string[] MetaTables()
         {
@@ -304,12 +308,12 @@ namespace EVVOZO.Database
 				throw new Exception("Transaction has already been started.");
 			}
 
-			HttpContext.Current.Items["transaction"] = true;
-
 			if (connection.State != ConnectionState.Open)
 			{
 				open();
 			}
+
+			HttpContext.Current.Items["transaction"] = true;
 
 			try
 			{
@@ -319,6 +323,7 @@ namespace EVVOZO.Database
 			}
 			catch (Exception ex)
 			{				
+				HttpContext.Current.Items["transaction"] = null;
 				throw new Exception(ex.Message);
 			}
 		}
@@ -391,7 +396,7 @@ namespace EVVOZO.Database
 			}
 			finally 
 			{		
-				if (transaction.Connection != null)
+				if (transaction != null && transaction.Connection != null)
 				{
 					transaction.Connection.Close();
 				}
