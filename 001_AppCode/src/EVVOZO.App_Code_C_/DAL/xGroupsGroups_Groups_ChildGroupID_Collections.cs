@@ -549,7 +549,7 @@ namespace EVVOZO.Dal
 
             if (Groups_archivedChanged)
             {
-                whereClause += "Groups.archived=" + Convert.ToInt32(Groups_archived) + " and ";
+                whereClause += (Groups_archived ? "Groups.archived=1" : "(Groups.archived=0 or Groups.archived is null)") + " and ";
             }
 
             if (Groups_commentsChanged)
@@ -569,7 +569,7 @@ namespace EVVOZO.Dal
 
             if (Groups_deletedChanged)
             {
-                whereClause += "Groups.deleted=" + Convert.ToInt32(Groups_deleted) + " and ";
+                whereClause += (Groups_deleted ? "Groups.deleted=1" : "(Groups.deleted=0 or Groups.deleted is null)") + " and ";
             }
 
             if (Groups_groupIDChanged)
@@ -589,7 +589,7 @@ namespace EVVOZO.Dal
 
             if (Groups_inactiveChanged)
             {
-                whereClause += "Groups.inactive=" + Convert.ToInt32(Groups_inactive) + " and ";
+                whereClause += (Groups_inactive ? "Groups.inactive=1" : "(Groups.inactive=0 or Groups.inactive is null)") + " and ";
             }
 
             if (Groups_languageCodeChanged)
@@ -717,7 +717,7 @@ namespace EVVOZO.Dal
 
             if (Groups_archivedChanged)
             {
-                whereClause += "Groups.archived=" + Convert.ToInt32(Groups_archived) + " and ";
+                whereClause += (Groups_archived ? "Groups.archived=1" : "(Groups.archived=0 or Groups.archived is null)") + " and ";
             }
 
             if (Groups_commentsChanged)
@@ -737,7 +737,7 @@ namespace EVVOZO.Dal
 
             if (Groups_deletedChanged)
             {
-                whereClause += "Groups.deleted=" + Convert.ToInt32(Groups_deleted) + " and ";
+                whereClause += (Groups_deleted ? "Groups.deleted=1" : "(Groups.deleted=0 or Groups.deleted is null)") + " and ";
             }
 
             if (Groups_groupIDChanged)
@@ -757,7 +757,7 @@ namespace EVVOZO.Dal
 
             if (Groups_inactiveChanged)
             {
-                whereClause += "Groups.inactive=" + Convert.ToInt32(Groups_inactive) + " and ";
+                whereClause += (Groups_inactive ? "Groups.inactive=1" : "(Groups.inactive=0 or Groups.inactive is null)") + " and ";
             }
 
             if (Groups_languageCodeChanged)
