@@ -317,7 +317,7 @@ namespace EVVOZO.Dal {
             if (Groups_timeZoneChanged) { whereStr += string.Format("Groups.timeZone={0} and ", DB.fixQuotes(_Groups.timeZone)); }
             if (whereStr.Length > 4) whereStr = " where " + whereStr.Substring(0, whereStr.Length - 4);
             string sql = string.Format(@"select Log.action as Log_action,Log.assnType as Log_assnType,Log.documentID1 as Log_documentID1,Log.documentID2 as Log_documentID2,Log.doneByUserID as Log_doneByUserID,Log.groupID1 as Log_groupID1,Log.groupID2 as Log_groupID2,Log.logID as Log_logID,Log.occuredDateTime as Log_occuredDateTime,Log.relationship as Log_relationship,Log.textValue as Log_textValue,Log.userID1 as Log_userID1,Log.userID2 as Log_userID2,Groups.archived as Groups_archived,Groups.comments as Groups_comments,Groups.dateFormat as Groups_dateFormat,Groups.defaultSort as Groups_defaultSort,Groups.deleted as Groups_deleted,Groups.groupID as Groups_groupID,Groups.groupName as Groups_groupName,Groups.groupTypeID as Groups_groupTypeID,Groups.inactive as Groups_inactive,Groups.languageCode as Groups_languageCode,Groups.listOrder as Groups_listOrder,Groups.selectionType as Groups_selectionType,Groups.timeFormat as Groups_timeFormat,Groups.timeZone as Groups_timeZone from Log inner join Groups on Log.GroupID2 = Groups.GroupID {0}"
-                                , whereStr);
+                                , whereStr + (string.IsNullOrEmpty(orderByField) ? "" : " order by " + orderByField));
             DataSet ds = DB.getDataSet(sql);
             if (ds.Tables["ds"].Rows.Count > 0) {
                 if (ds.Tables["ds"].Rows[0]["Log_action"] != System.DBNull.Value) { _Log.action = (string)assignVar(ds.Tables["ds"].Rows[0]["Log_action"], "string"); }
