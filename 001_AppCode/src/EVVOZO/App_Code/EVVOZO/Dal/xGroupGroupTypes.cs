@@ -11,6 +11,9 @@ namespace EVVOZO.Dal {
 
         private int _groupTypeID;
         private bool groupTypeIDChanged = false;
+
+        private int _loadedGroupID;
+        private int _loadedGroupTypeID;
 	
 		public int groupID {
 			get { return this._groupID; }
@@ -45,7 +48,7 @@ namespace EVVOZO.Dal {
 			DataSet ds = DB.getDataSet (qry);
 			
 			this.assignClassVarsFromDataSet (ds);
-			this.cleanVars ();
+			if (!this.isNew) this.cleanVars ();
 		}
 
 		public void delete () {
@@ -91,9 +94,9 @@ namespace EVVOZO.Dal {
                 updateValues = updateValues.Trim(',');
 
                 string	qry = String.Format("update xGroupGroupTypes set {0} ",updateValues);
-				string whereClause = String.Format("groupID={0} and groupTypeID={1} ",this.groupID, this.groupTypeID);
+				string whereClause = String.Format("groupID={0} and groupTypeID={1} ",this._loadedGroupID, this._loadedGroupTypeID);
 
-				DB.execute (qry + " where " + whereClause);
+				if (updateValues.Length > 0) DB.execute (qry + " where " + whereClause);
 				this.cleanVars ();
 			}
 		}
@@ -102,6 +105,8 @@ namespace EVVOZO.Dal {
 			
 			this.groupIDChanged = false;
 			this.groupTypeIDChanged = false;
+			this._loadedGroupID = this._groupID;
+			this._loadedGroupTypeID = this._groupTypeID;
 
 		}
 
