@@ -53,9 +53,9 @@ namespace ppm.dal
             if (ds.Tables["ds"].Rows.Count > 0)
             {
                 DataRow dr = ds.Tables["ds"].Rows[0];
-                this.firstName = (string)dr["firstName"];
-                this.lastName = (string)dr["lastName"];
-                this.email = (string)dr["email"];
+                this.firstName = dr["firstName"] as string;
+                this.lastName = dr["lastName"] as string;
+                this.email = dr["email"] as string;
             }
         }
       
