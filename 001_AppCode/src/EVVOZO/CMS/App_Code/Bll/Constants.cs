@@ -1110,17 +1110,17 @@ namespace EVVOZO.Bll
             {
                 case "0":
                     {
-                        sDateFormat = "DD/MM/YYYY";
+                        sDateFormat = "MM/DD/YYYY";
                         break;
                     }
                 case "1":
                     {
-                        sDateFormat = "DD.MM.YYYY";
+                        sDateFormat = "DD/MM/YYYY";
                         break;
                     }
                 case "2":
                     {
-                        sDateFormat = "DD-MM-YYYY";
+                        sDateFormat = "DD.MM.YYYY";
                         break;
                     }
                 case "3":
