@@ -12,6 +12,8 @@ namespace EVVOZO.Dal
         private bool documentIDChanged;
         private int _segmentID;
         private bool segmentIDChanged;
+        private int _storedDocumentID;
+        private int _storedSegmentID;
 
 
         public byte[] data
@@ -54,7 +56,8 @@ namespace EVVOZO.Dal
 
             assignClassVarsFromDataSet(ds);
 
-            cleanVars();
+            if (!isNew)
+                cleanVars();
         }
 
         public void delete()
@@ -124,8 +127,11 @@ namespace EVVOZO.Dal
 
                 sSets = sSets.Trim(',');
 
+                if (sSets.Length == 0)
+                    return;
+
                 string updCmd = "update DocumentData set " + sSets + " ";
-                string sWhere = "documentID=" + documentID + " and segmentID=" + segmentID + " ";
+                string sWhere = "documentID=" + _storedDocumentID + " and segmentID=" + _storedSegmentID + " ";
 
                 DB.execute(updCmd + " where " + sWhere);
 
@@ -138,6 +144,8 @@ namespace EVVOZO.Dal
             dataChanged = false;
             documentIDChanged = false;
             segmentIDChanged = false;
+            _storedDocumentID = _documentID;
+            _storedSegmentID = _segmentID;
         }
 
         private string generateWhereClause()
