@@ -79,7 +79,7 @@ namespace EVVOZO.Dal
 
             if (dataChanged)
             {
-                sWhere += "data=" + data + " and ";
+                sWhere += "data=" + DB.getBinaryFormat(data) + " and ";
             }
             if (documentIDChanged)
             {
