@@ -118,6 +118,7 @@ public class Objectives{
 			updateClause+=string.Format("quizID={0},",quizID);
 		}
 		updateClause=updateClause.Trim(',');
+		if(updateClause.Length==0) return;
 		string cmd=string.Format("update Objectives set {0} ",updateClause);
 		string condClause=string.Format("objectiveID={0} ",objectiveID);
 		DB.execute(cmd+" where "+condClause);
