@@ -51,6 +51,7 @@ public class UserSettings{
 		this.settingName=settingName;
 		this.userID=userID;
 		loadData();
+		if(isNew){ settingNameChanged=true; userIDChanged=true; }
 	}
 	public UserSettings(){
 		isNew=true;
