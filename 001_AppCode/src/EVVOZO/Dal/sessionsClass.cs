@@ -3,6 +3,8 @@ using System.Data;
 namespace EVVOZO.Dal{
 public class sessions{
 	bool isNew=false;
+	string _origSessionID;
+	string _origVarName;
 	DateTime? _sessionDatetime;
 	bool sessionDatetimeChanged=false;
 	public DateTime? sessionDatetime{
@@ -60,7 +62,7 @@ public class sessions{
 		string sql=string.Format("select sessions.SessionDatetime,sessions.SessionID,sessions.VarName,sessions.VarValue from sessions where {0}",whereClause);
 		DataSet ds=DB.getDataSet(sql);
 		assignClassVarsFromDataSet(ds);
-		cleanVars();
+		if(!isNew) cleanVars();
 	}
 	public void delete(){
 		string cmd=string.Format("delete from sessions where  sessionID={0} and  varName={1} ",DB.fixQuotes(sessionID),DB.fixQuotes(varName));
@@ -105,8 +107,9 @@ public class sessions{
 			updateClause+=string.Format("varValue={0},",DB.fixQuotes(varValue));
 		}
 		updateClause=updateClause.Trim(',');
+		if(updateClause=="") return;
 		string cmd=string.Format("update sessions set {0} ",updateClause);
-		string condClause=string.Format("sessionID={0} and varName={1} ",DB.fixQuotes(sessionID),DB.fixQuotes(varName));
+		string condClause=string.Format("sessionID={0} and varName={1} ",DB.fixQuotes(_origSessionID),DB.fixQuotes(_origVarName));
 		DB.execute(cmd+" where "+condClause);
 		cleanVars();
 	}
@@ -115,6 +118,8 @@ public class sessions{
 		sessionIDChanged=false;
 		varNameChanged=false;
 		varValueChanged=false;
+		_origSessionID=_sessionID;
+		_origVarName=_varName;
 	}
 	private string generateWhereClause(){
 		string whereClause="";
