@@ -167,6 +167,8 @@ public class xDocumentsGroups_GroupTypes_GroupTypeID{
 		if ( whereClause.Length > 4 )
 			whereClause=" where "+whereClause.Substring(0,whereClause.Length-4);
 		string sql=string.Format("select xDocumentsGroups.comments as xDocumentsGroups_comments,xDocumentsGroups.documentID as xDocumentsGroups_documentID,xDocumentsGroups.groupID as xDocumentsGroups_groupID,xDocumentsGroups.groupTypeID as xDocumentsGroups_groupTypeID,xDocumentsGroups.isSticky as xDocumentsGroups_isSticky,xDocumentsGroups.processLevel as xDocumentsGroups_processLevel,xDocumentsGroups.type as xDocumentsGroups_type,GroupTypes.groupName as GroupTypes_groupName,GroupTypes.groupTypeID as GroupTypes_groupTypeID from xDocumentsGroups inner join GroupTypes on xDocumentsGroups.GroupTypeID = GroupTypes.GroupTypeID {0}",whereClause);
+		if ( !string.IsNullOrEmpty(orderByField) )
+			sql+=" order by "+orderByField;
 		DataSet ds=DB.getDataSet(sql);
 		if(ds.Tables["ds"].Rows.Count>0){
 			if (ds.Tables["ds"].Rows[0]["xDocumentsGroups_comments"] != System.DBNull.Value){
