@@ -255,7 +255,8 @@ if(dr["timeZone"] !=  DBNull.Value) thisGroups.timeZone = (string)assignVar(dr["
 			string whereClause = "";
 			if(archivedChanged)
 {
-whereClause += string.Format("archived={0} and ",Convert.ToInt32(archived));
+if(!archived)whereClause += string.Format("(archived={0} or archived is null) and ",Convert.ToInt32(archived));
+else  whereClause += string.Format("archived={0} and ",Convert.ToInt32(archived));
 }
 if(commentsChanged)
 {
@@ -271,7 +272,8 @@ whereClause += string.Format("defaultSort={0} and ",DB.fixQuotes(defaultSort));
 }
 if(deletedChanged)
 {
-whereClause += string.Format("deleted={0} and ",Convert.ToInt32(deleted));
+if(!deleted)whereClause += string.Format("(deleted={0} or deleted is null) and ",Convert.ToInt32(deleted));
+else  whereClause += string.Format("deleted={0} and ",Convert.ToInt32(deleted));
 }
 if(groupIDChanged)
 {
@@ -287,7 +289,8 @@ whereClause += string.Format("groupTypeID={0} and ",groupTypeID);
 }
 if(inactiveChanged)
 {
-whereClause += string.Format("inactive={0} and ",Convert.ToInt32(inactive));
+if(!inactive)whereClause += string.Format("(inactive={0} or inactive is null) and ",Convert.ToInt32(inactive));
+else  whereClause += string.Format("inactive={0} and ",Convert.ToInt32(inactive));
 }
 if(languageCodeChanged)
 {
