@@ -9,6 +9,7 @@ namespace EVVOZO.Dal
 
 		//private fields
 		private string _settingName;
+private string _loadedSettingName;
 private bool settingNameChanged;
 private string _settingValue;
 private bool settingValueChanged;
@@ -109,7 +110,7 @@ set{ _settingValue = value; settingValueChanged = true; }
 				
 				string whereClause = string.Format(
 "settingName={0} ",
-DB.fixQuotes(this.settingName)
+DB.fixQuotes(this._loadedSettingName)
 );
 
 				
@@ -123,6 +124,7 @@ DB.fixQuotes(this.settingName)
 		{
 			this.settingNameChanged = false;
 			this.settingValueChanged = false;
+			this._loadedSettingName = this._settingName;
 		}
 		
 		private string generateWhereClause()
