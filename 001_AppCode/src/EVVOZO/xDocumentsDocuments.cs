@@ -16,6 +16,9 @@ private int _parentDocumentID;
 private bool parentDocumentIDChanged;
 private string _type;
 private bool typeChanged;
+private int _origChildDocumentID;
+private int _origParentDocumentID;
+private string _origType;
 
 			//public properties
 			public int childDocumentID
@@ -147,9 +150,9 @@ set{ _type = value; typeChanged = true; }
 				
 				string whereClause = string.Format(
 "childDocumentID={0} and parentDocumentID={1} and type={2} ",
-this.childDocumentID ,
-this.parentDocumentID ,
-DB.fixQuotes(this.type) 
+this._origChildDocumentID ,
+this._origParentDocumentID ,
+DB.fixQuotes(this._origType) 
 );
 
 				
@@ -165,6 +168,9 @@ DB.fixQuotes(this.type)
 			this.occuredDateTimeChanged = false;
 			this.parentDocumentIDChanged = false;
 			this.typeChanged = false;
+			this._origChildDocumentID = this._childDocumentID;
+			this._origParentDocumentID = this._parentDocumentID;
+			this._origType = this._type;
 		}
 		
 		private string generateWhereClause()
