@@ -360,6 +360,8 @@ public class xGroupsGroups_Groups_ParentGroupID {
       whereClause = " where " + whereClause.Substring(0,whereClause.Length-4);
     
     string sql = string.Format("select xGroupsGroups.childGroupID as xGroupsGroups_childGroupID,xGroupsGroups.childGroupTypeID as xGroupsGroups_childGroupTypeID,xGroupsGroups.occuredDateTime as xGroupsGroups_occuredDateTime,xGroupsGroups.parentGroupID as xGroupsGroups_parentGroupID,xGroupsGroups.parentGroupTypeID as xGroupsGroups_parentGroupTypeID,Groups.archived as Groups_archived,Groups.comments as Groups_comments,Groups.dateFormat as Groups_dateFormat,Groups.defaultSort as Groups_defaultSort,Groups.deleted as Groups_deleted,Groups.groupID as Groups_groupID,Groups.groupName as Groups_groupName,Groups.groupTypeID as Groups_groupTypeID,Groups.inactive as Groups_inactive,Groups.languageCode as Groups_languageCode,Groups.listOrder as Groups_listOrder,Groups.selectionType as Groups_selectionType,Groups.timeFormat as Groups_timeFormat,Groups.timeZone as Groups_timeZone from xGroupsGroups inner join Groups on xGroupsGroups.ParentGroupID = Groups.GroupID {0}",whereClause);
+    if (!string.IsNullOrEmpty(orderByField))
+      sql += " order by " + orderByField;
     System.Data.DataSet ds = DB.getDataSet(sql);
     if (ds.Tables["ds"].Rows.Count>0){
               if (ds.Tables["ds"].Rows[0]["xGroupsGroups_childGroupID"] != DBNull.Value)
