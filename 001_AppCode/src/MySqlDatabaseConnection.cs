@@ -59,7 +59,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
     }
 
     public override void updateBlob(string fileName, int idFieldValue, string idFieldName, string tableName) {
-        execute(string.Format("DELETE FROM {0} WHERE {1}Data = {2}", tableName, idFieldName, idFieldValue));
+        execute(string.Format("DELETE FROM {0}Data WHERE {1} = {2}", tableName, idFieldName, idFieldValue));
 
         MySqlCommand cmd = new MySqlCommand();
         MySqlParameter param = new MySqlParameter();
@@ -97,6 +97,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
             param.SourceVersion = DataRowVersion.Current;
             param.Value = b;
 
+            cmd.Parameters.Clear();
             cmd.Parameters.Add(param);
 
             cmd.ExecuteNonQuery();
@@ -155,7 +156,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
     }
 
     public override string getDateAddSql(enDateIntervals interval, int number, DateTime date) {
-        return string.Format("DATE_ADD({0}, INTERVAL {1} {2})", "'" + date.ToString() + "'", number.ToString(), getDateInterval(interval));
+        return string.Format("DATE_ADD({0}, INTERVAL {1} {2})", DB.getDateFormat(date), number.ToString(), getDateInterval(interval));
     }
 
     public override string getDateDiffSql(enDateIntervals interval, string dateField1, string dateField2) {
@@ -175,9 +176,9 @@ public class MySqlDatabaseConnection : DatabaseConnection {
         string intervalName = getDateInterval(interval);
 
         if (interval == enDateIntervals.DAY) {
-            return string.Format("DATEDIFF({0},{1})", dateField1, "'" + date2.ToString() + "'");
+            return string.Format("DATEDIFF({0},{1})", dateField1, DB.getDateFormat(date2));
         } else if (interval == enDateIntervals.MONTH) {
-            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", dateField1, "'" + date2.ToString() + "'");
+            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", dateField1, DB.getDateFormat(date2));
         }
 
         throw new Exception("Unsupported interval for MySQL");
@@ -190,7 +191,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
         if (interval == enDateIntervals.DAY) {
             return string.Format("DATEDIFF({1},{0})", DB.getDateFormat(date1), dateField2);
         } else if (interval == enDateIntervals.MONTH) {
-            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", "'" + date1.ToString() + "'", dateField2);
+            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", DB.getDateFormat(date1), dateField2);
         }
 
         throw new Exception("Unsupported interval for MySQL");
@@ -201,9 +202,9 @@ public class MySqlDatabaseConnection : DatabaseConnection {
         string intervalName = getDateInterval(interval);
 
         if (interval == enDateIntervals.DAY) {
-            return string.Format("DATEDIFF({0},{1})", "'" + date1.ToString() + "'", "'" + date2.ToString() + "'");
+            return string.Format("DATEDIFF({0},{1})", DB.getDateFormat(date1), DB.getDateFormat(date2));
         } else if (interval == enDateIntervals.MONTH) {
-            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", "'" + date1.ToString() + "'", "'" + date2.ToUniversalTime() + "'");
+            return string.Format("IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) > 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) - (MID({1}, 9, 2) < MID({0}, 9, 2)), IF((((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) < 0, (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0}))) + (MID({0}, 9, 2) < MID({1}, 9, 2)), (((YEAR({1}) - 1) * 12 + MONTH({1})) - ((YEAR({0}) - 1) * 12 + MONTH({0})))))", DB.getDateFormat(date1), DB.getDateFormat(date2.ToUniversalTime()));
         }
 
         throw new Exception("Unsupported interval for MySQL");
@@ -294,16 +295,17 @@ public class MySqlDatabaseConnection : DatabaseConnection {
             throw new Exception("Transaction has already been started.");
         }
 
-        System.Web.HttpContext.Current.Items["transaction"] = true;
         if (connection.State != ConnectionState.Open) {
             // open connection if its NOT open
-            this.open();
+            connection.Open();
         }
+        System.Web.HttpContext.Current.Items["transaction"] = true;
 
         try {
             transaction = connection.BeginTransaction();
             System.Web.HttpContext.Current.Items["transaction"] = transaction;
         } catch (Exception ex) {
+            System.Web.HttpContext.Current.Items["transaction"] = null;
             throw new Exception(ex.Message);
         }
 
@@ -333,7 +335,7 @@ public class MySqlDatabaseConnection : DatabaseConnection {
             }
         } finally {
             // close up -
-            if (transaction.Connection != null) {
+            if (transaction != null && transaction.Connection != null) {
                 transaction.Connection.Close();
             }
             if (this.connection != null) {
