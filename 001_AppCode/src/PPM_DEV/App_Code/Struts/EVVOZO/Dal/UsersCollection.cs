@@ -559,7 +559,10 @@ namespace EVVOZO.Dal
 			
 			if (dateImportedChanged)
 			{
-				filter += string.Format("dateImported='{0}' and ", dateImported);
+				if (dateImported == null)
+					filter += "dateImported is null and ";
+				else
+					filter += string.Format("dateImported='{0}' and ", dateImported.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
 			}
 			
 			
