@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using EVVOZO.Bll;
 
 namespace EVVOZO.Dal
@@ -48,7 +49,14 @@ namespace EVVOZO.Dal
 			
 			if (dateImportedChanged)
 			{
-				filter += string.Format("dateImported='{0}' and ", dateImported);
+				if (dateImported == null)
+				{
+					filter += "dateImported is null and ";
+				}
+				else
+				{
+					filter += string.Format("dateImported='{0}' and ", dateImported.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
+				}
 			}
 			
 			
