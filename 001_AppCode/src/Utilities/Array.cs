@@ -16,7 +16,7 @@ public class Array_Extended
             sb.Append(glue);
         }
 
-        return sb.ToString().Substring(0, sb.Length - glue.Length);
+        return sb.Length == 0 ? string.Empty : sb.ToString().Substring(0, sb.Length - glue.Length);
     }
 
     public static string implode(string[] pieces, string glue)
@@ -29,6 +29,6 @@ public class Array_Extended
             sb.Append(glue);
         }
         
-        return sb.ToString().Substring(0, sb.Length - glue.Length);
+        return sb.Length == 0 ? string.Empty : sb.ToString().Substring(0, sb.Length - glue.Length);
     }
 }
