@@ -125,6 +125,8 @@ namespace EVVOZO.Dal
             if (userIDChanged)
                 columns += string.Format("{0}={1},", "userID", userID);
             columns = columns.Trim(',');
+            if (columns.Length == 0)
+                return;
 
             string upd = string.Format(@"update {0} set {1} ", "UserPasswordHistory", columns);
             string where = string.Format("{0}={1} ", "passwordHistoryID", passwordHistoryID);
