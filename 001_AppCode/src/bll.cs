@@ -189,6 +189,7 @@ namespace EVVOZO.Dal
 			string strSql;
 			strSql = "select Groups.archived as Groups_archived,Groups.comments as Groups_comments,Groups.dateFormat as Groups_dateFormat,Groups.defaultSort as Groups_defaultSort,Groups.deleted as Groups_deleted,Groups.groupID as Groups_groupID,Groups.groupName as Groups_groupName,Groups.groupTypeID as Groups_groupTypeID,Groups.inactive as Groups_inactive,Groups.languageCode as Groups_languageCode,Groups.listOrder as Groups_listOrder,Groups.selectionType as Groups_selectionType,Groups.timeFormat as Groups_timeFormat,Groups.timeZone as Groups_timeZone,GroupTypes.groupName as GroupTypes_groupName,GroupTypes.groupTypeID as GroupTypes_groupTypeID from Groups inner join GroupTypes on Groups.GroupTypeID = GroupTypes.GroupTypeID " + strWhere;
 
+			if(!string.IsNullOrEmpty(orderByField)) strSql += " order by " + orderByField;
 			DataSet ds = DB.getDataSet(strSql);
 			if(ds.Tables["ds"].Rows.Count > 0)
 			{
