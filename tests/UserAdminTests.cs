@@ -131,6 +131,7 @@ namespace EVVOZO.Tests
 
                     Assert.Equal("Import dept " + u, Site.Scalar(string.Format("SELECT g.GroupName FROM Users u JOIN xUsersGroups x ON x.UserID = u.UserID AND x.GroupTypeID = 1 " +
                         "JOIN Groups g ON g.GroupID = x.GroupID WHERE u.CustomUniqueID = 'N-{0}' AND u.FirstName = 'Nora' AND u.Deleted = 0", u)));
+                    Assert.Equal(HttpStatusCode.Found, new Site().Login("nora" + u, "pw").StatusCode);   // a new user gets the file's username and password
                     Assert.Equal("After", Site.Scalar("SELECT LastName FROM Users WHERE UserID = " + changedID));
                     Assert.Equal(siteID, Convert.ToInt32(Site.Scalar(string.Format("SELECT s.ParentGroupID FROM Users u JOIN xUsersGroups x ON x.UserID = u.UserID AND x.GroupTypeID = 1 " +
                         "JOIN Groups g ON g.GroupID = x.GroupID JOIN xGroupsGroups s ON s.ChildGroupID = g.GroupID WHERE u.CustomUniqueID = 'D-{0}' AND g.GroupName = 'Fresh dept {0}'", u))));

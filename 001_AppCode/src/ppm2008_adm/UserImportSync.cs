@@ -145,7 +145,7 @@ public class UserImportSync
     {
         if (username == "")
         {
-            username = (firstName.Substring(0, 1) + middleName.Substring(0, 1) + lastName.Substring(0, 1)).ToLower();
+            username = (firstName.Substring(0, Math.Min(1, firstName.Length)) + middleName.Substring(0, Math.Min(1, middleName.Length)) + lastName.Substring(0, Math.Min(1, lastName.Length))).ToLower();
         }
         return username;
     }
@@ -454,12 +454,12 @@ public class UserImportSync
 
             //Only the first time, should the username and password overwrite existing.
             //Otherwise, all users appear as if they have been updated.
-            if (overwriteUsername)
+            if (overwriteUsername || createUser)
             {
                 user.username = lineData["uname"].ToString();
             }
 
-            if (overwritePassword)
+            if (overwritePassword || createUser)
             {
                 user.password = lineData["pwd"].ToString();
             }
