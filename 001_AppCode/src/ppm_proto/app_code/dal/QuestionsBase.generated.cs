@@ -180,7 +180,7 @@ namespace EVVOZO.Dal
 				fields = fields.Trim(',');
 				string SQL = string.Format("update Questions set {0} ", fields);
 				string where = string.Format("questionID={0} ", questionID);
-				DB.execute(string.Format("{0} where {1}", SQL, where));
+				if (fields.Length > 0) DB.execute(string.Format("{0} where {1}", SQL, where));
 
 				cleanVars();
 			}
