@@ -35,6 +35,9 @@ namespace EVVOZO.Dal
 		private bool parentUserIDChanged;
 		private System.String _type;
 		private bool typeChanged;
+		private int _origChildUserID;
+		private int _origParentUserID;
+		private System.String _origType;
 
 	#endregion members
 	#region properties
@@ -93,7 +96,9 @@ namespace EVVOZO.Dal
 			System.Data.DataSet ds = DB.getDataSet(SQL);
 
 			assignClassVarsFromDataSet(ds);
-			cleanVars();
+			if (!isNew) {
+				cleanVars();
+			}
 		}
 
 	#endregion load_methods
@@ -150,9 +155,12 @@ namespace EVVOZO.Dal
 					fields += string.Format("type={0},", DB.fixQuotes(type));
 				}
 				fields = fields.Trim(',');
+				if (fields.Length == 0) {
+					return;
+				}
 				string SQL = string.Format("update xUsersUsers set {0} ", fields);
 
-				string where = string.Format("childUserID={0} and parentUserID={1} and type={2} ", childUserID, parentUserID, DB.fixQuotes(type));
+				string where = string.Format("childUserID={0} and parentUserID={1} and type={2} ", _origChildUserID, _origParentUserID, DB.fixQuotes(_origType));
 				DB.execute(string.Format("{0} where {1}", SQL, where));
 
 				cleanVars();
@@ -166,6 +174,9 @@ namespace EVVOZO.Dal
 			childUserIDChanged=false;
 			parentUserIDChanged=false;
 			typeChanged=false;
+			_origChildUserID=_childUserID;
+			_origParentUserID=_parentUserID;
+			_origType=_type;
 		}
 
 	#endregion insert_update
