@@ -259,6 +259,7 @@ namespace EVVOZO.Dal
 			}
 
 			if(whereClause.Length>4) whereClause=" where " + whereClause.Substring(0,whereClause.Length-4);
+			if(!string.IsNullOrEmpty(orderByField)) whereClause+=" order by " + orderByField;
 
 			string cmdText=string.Format("select QuizResults.answerID as QuizResults_answerID,QuizResults.answerInput as QuizResults_answerInput,QuizResults.examTime as QuizResults_examTime,QuizResults.questionID as QuizResults_questionID,QuizResults.quizAttemptID as QuizResults_quizAttemptID,QuizResults.quizResultID as QuizResults_quizResultID,Questions.explanation as Questions_explanation,Questions.objectiveID as Questions_objectiveID,Questions.questionID as Questions_questionID,Questions.questionText as Questions_questionText,Questions.selectionType as Questions_selectionType from QuizResults inner join Questions on QuizResults.QuestionID = Questions.QuestionID {0}" ,whereClause);
 
