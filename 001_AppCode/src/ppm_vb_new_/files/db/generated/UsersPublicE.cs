@@ -116,7 +116,7 @@ namespace EVVOZO.Dal
 				string variableList="";
 				string valueList="";
 
-				if(loggedInSessionIDChanged)
+				if(loggedInSessionIDChanged || loggedInSessionID!=null)
 				{
 					variableList+="loggedInSessionID,";
 					valueList+=string.Format("{0},",DB.fixQuotes(loggedInSessionID));
