@@ -66,10 +66,11 @@ public class LDAPQuery
                 foreach (string attrib in attribs)
                 {
                     string[] temp = attrib.Split('=');
+                    if (temp.Length < 2) continue;
 
                     attribName = temp[0];
                     attribValue = temp[1];
-                    fieldMappings.Add(attribName, attribValue);
+                    fieldMappings[attribName] = attribValue;
                 }
             }
             _attributes = value;
@@ -117,6 +118,7 @@ public class LDAPQuery
                             if (x.Properties.Contains("title")) user.title = (string)x.Properties["title"].Value;
                             if (x.Properties.Contains("middleName")) user.middleName = (string)x.Properties["middleName"].Value;
                             if (x.Properties.Contains("email")) user.email = (string)x.Properties["email"].Value;
+                            if (x.Properties.Contains("mail")) user.email = (string)x.Properties["mail"].Value;
                             if (x.Properties.Contains("samaccountname")) user.userName = (string)x.Properties["samaccountname"].Value;
 
                             foreach (DictionaryEntry item in fieldMappings)
