@@ -37,21 +37,31 @@ namespace EVVOZO.Tests
             Assert.Equal(1, Convert.ToInt32(Site.Scalar("SELECT FailedLoginCt FROM Users WHERE UserID=" + id)));
         }
 
-        [Fact]
-        public void TooManyFailuresLockTheAccount()
+        [Theory]
+        [InlineData("1")]   // Settings "Time Between Login Re-Attempts" as seeded
+        [InlineData("0")]   // no wait between attempts
+        public void TooManyFailuresLockTheAccount(string reattemptSeconds)
         {
-            int id = AddUser("locking", "secret");
-            var site = new Site();
-            for (int i = 0; i < 3; i++)   // Settings "Num of Login Attempts" is 3, re-attempts 1 second apart
+            int id = AddUser("locking" + reattemptSeconds, "secret");
+            Site.Scalar("UPDATE Settings SET SettingValue='s:1:\"" + reattemptSeconds + "\";' WHERE SettingName='Time Between Login Re-Attempts'");
+            try
             {
+                var site = new Site();
+                for (int i = 0; i < 3; i++)   // Settings "Num of Login Attempts" is 3
+                {
+                    Thread.Sleep(1200);
+                    site.Login("locking" + reattemptSeconds, "nope");
+                }
+                Assert.Equal(1, Convert.ToInt32(Site.Scalar("SELECT Lockout FROM Users WHERE UserID=" + id)));
                 Thread.Sleep(1200);
-                site.Login("locking", "nope");
+                var response = site.Login("locking" + reattemptSeconds, "secret");
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+                Assert.Contains("locked", Site.Text(response));
             }
-            Assert.Equal(1, Convert.ToInt32(Site.Scalar("SELECT Lockout FROM Users WHERE UserID=" + id)));
-            Thread.Sleep(1200);
-            var response = site.Login("locking", "secret");
-            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
-            Assert.Contains("locked", Site.Text(response));
+            finally
+            {
+                Site.Scalar("UPDATE Settings SET SettingValue='s:1:\"1\";' WHERE SettingName='Time Between Login Re-Attempts'");
+            }
         }
     }
 }

@@ -291,10 +291,10 @@ namespace EVVOZO.Bll {
                             userGroup.save();
                             LogEntity.addLogEntry(enLogActions.ASSIGN, enLogRelationships.USERGROUP, userID, department.groupID, "homedept");
                         } else if (this.department.groupID != userGroup.groupID) {
+                            LogEntity.addLogEntry(enLogActions.UNASSIGN, enLogRelationships.USERGROUP, userID, userGroup.groupID, "homedept");
                             userGroup.groupID = department.groupID;
                             userGroup.occuredDateTime = DateTime.UtcNow;
                             userGroup.save();
-                            LogEntity.addLogEntry(enLogActions.UNASSIGN, enLogRelationships.USERGROUP, userID, userGroup.groupID, "homedept");
                             LogEntity.addLogEntry(enLogActions.ASSIGN, enLogRelationships.USERGROUP, userID, department.groupID, "homedept");
                         }
                         this.departmentChanged = false;
@@ -313,10 +313,10 @@ namespace EVVOZO.Bll {
                             userGroup.save();
                             LogEntity.addLogEntry(enLogActions.ASSIGN, enLogRelationships.USERGROUP, userID, jobTitle.groupID, "jobtitle");
                         } else if (jobTitle.groupID != userGroup.groupID) {
+                            LogEntity.addLogEntry(enLogActions.UNASSIGN, enLogRelationships.USERGROUP, userID, userGroup.groupID, "jobtitle");
                             userGroup.groupID = jobTitle.groupID;
                             userGroup.occuredDateTime = DateTime.UtcNow;
                             userGroup.save();
-                            LogEntity.addLogEntry(enLogActions.UNASSIGN, enLogRelationships.USERGROUP, userID, userGroup.groupID, "jobtitle");
                             LogEntity.addLogEntry(enLogActions.ASSIGN, enLogRelationships.USERGROUP, userID, jobTitle.groupID, "jobtitle");
                         }
                         this.jobTitleChanged = false;
@@ -549,6 +549,7 @@ namespace EVVOZO.Bll {
                         failMessage = ResourceManager.getString("LANG_SETUP.login008");
                         failMessage = failMessage + ResourceManager.getString("LANG_SETUP.login007").Replace("%1%", attemptsInterval.ToString());
                     } else {
+                        if (attemptsInterval == 0) failedLoginCt = thisAttempt;
                         whyFailed = EVVOZO.Bll.enLoginFailTypes.invalidLogin;
 					    failMessage = ResourceManager.getString("LANG_SETUP.login008");
                     }
