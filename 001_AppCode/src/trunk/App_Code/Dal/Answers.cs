@@ -138,7 +138,9 @@ namespace EVVOZO.Dal
 
 				string whereClause=String.Format("answerID={0} ",answerID);
 
-				DB.execute(String.Format("{0} where {1}",sql, whereClause));
+				if (fieldValuePairs.Length>0) {
+					DB.execute(String.Format("{0} where {1}",sql, whereClause));
+				}
 
 				this.cleanVars();
 			}
