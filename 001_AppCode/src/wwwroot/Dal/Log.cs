@@ -264,6 +264,8 @@ namespace EVVOZO.Dal{
 				setClause += String.Format("userID2={0},",userID2);
 			}
 			setClause = setClause.Trim(new char[]{','});
+			if(setClause.Length==0)
+				return;
 		
 			string sql = String.Format("update Log set {0} ",setClause);
 			string whereClause = String.Format("logID={0} ",logID);
