@@ -15,6 +15,9 @@ namespace EVVOZO.Dal{
 		private bool typeChanged = false;
 		private int _userID;
 		private bool userIDChanged = false;
+		private int _origGroupTypeID;
+		private string _origType;
+		private int _origUserID;
 		
 		public string comments{
 			get{return _comments;}
@@ -123,7 +126,7 @@ namespace EVVOZO.Dal{
 			setClause = setClause.Trim(new char[]{','});
 		
 			string sql = String.Format("update xUsersGroupTypes set {0} ",setClause);
-			string whereClause = String.Format("groupTypeID={0} and type={1} and userID={2} ",groupTypeID,DB.fixQuotes(type),userID);
+			string whereClause = String.Format("groupTypeID={0} and type={1} and userID={2} ",_origGroupTypeID,DB.fixQuotes(_origType),_origUserID);
 		
 	        DB.execute(String.Format("{0} where {1}",sql,whereClause));
 
@@ -131,6 +134,9 @@ namespace EVVOZO.Dal{
 		}
 		
 		private void cleanVars(){
+			_origGroupTypeID = _groupTypeID;
+			_origType = _type;
+			_origUserID = _userID;
 			commentsChanged = false;
 			
 			groupTypeIDChanged = false;
