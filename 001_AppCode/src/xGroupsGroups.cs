@@ -8,6 +8,8 @@ namespace EVVOZO.Dal
     public class xGroupsGroups
     {
         private bool isNew;
+        private Int32 _origChildGroupID;
+        private Int32 _origParentGroupID;
         private Int32 _childGroupID;
         private bool childGroupIDChanged;
         private Int32 _childGroupTypeID;
@@ -108,14 +110,20 @@ namespace EVVOZO.Dal
                     setClause = setClause + String.Format("parentGroupTypeID={0},", parentGroupTypeID);
                 }
                 setClause = setClause.Trim(',');
+                if (setClause.Length == 0)
+                {
+                    return;
+                }
                 String qry = String.Format(@"update xGroupsGroups set {0} ", setClause);
-                String whereClause = String.Format("childGroupID={0} and parentGroupID={1} ", childGroupID, parentGroupID);
+                String whereClause = String.Format("childGroupID={0} and parentGroupID={1} ", _origChildGroupID, _origParentGroupID);
                 DB.execute(String.Format("{0} where {1}", qry, whereClause));
                 cleanVars();
             }
         }
         private void cleanVars()
         {
+            _origChildGroupID = _childGroupID;
+            _origParentGroupID = _parentGroupID;
             childGroupIDChanged = false;
             childGroupTypeIDChanged = false;
             occuredDateTimeChanged = false;
