@@ -354,6 +354,8 @@ namespace EVVOZO.Dal
                 whereClause=" where " + whereClause.Substring(0,whereClause.Length-4);
             string sql=string.Format("select xUsersPermissions.groupID as xUsersPermissions_groupID,xUsersPermissions.permissionCode as xUsersPermissions_permissionCode,xUsersPermissions.userID as xUsersPermissions_userID,xUsersPermissions.userPermissionID as xUsersPermissions_userPermissionID,Groups.archived as Groups_archived,Groups.comments as Groups_comments,Groups.dateFormat as Groups_dateFormat,Groups.defaultSort as Groups_defaultSort,Groups.deleted as Groups_deleted,Groups.groupID as Groups_groupID,Groups.groupName as Groups_groupName,Groups.groupTypeID as Groups_groupTypeID,Groups.inactive as Groups_inactive,Groups.languageCode as Groups_languageCode,Groups.listOrder as Groups_listOrder,Groups.selectionType as Groups_selectionType,Groups.timeFormat as Groups_timeFormat,Groups.timeZone as Groups_timeZone from xUsersPermissions inner join Groups on xUsersPermissions.GroupID = Groups.GroupID {0}",whereClause);
 
+            if(!string.IsNullOrEmpty(orderByField))
+                sql+=" order by " + orderByField;
             DataSet ds=DB.getDataSet(sql);
             // Load all fields
             if(ds.Tables["ds"].Rows.Count>0)
