@@ -27,6 +27,10 @@ public partial class dotNet_c_home_customArrange : System.Web.UI.Page
 		{
 			this.customArrangeBy.customArrangeByID = int.Parse(this.Request.QueryString["cid"].Split(':')[1]);
 			this.customArrangeBy.loadData();
+			if (this.customArrangeBy.userID != this.user.userID)
+			{
+				throw new HttpException(403, "Access denied");
+			}
 			this.btnDelete.Visible = true;
 		}else
 		{
