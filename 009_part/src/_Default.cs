@@ -42,7 +42,7 @@ public class _Default : System.Web.UI.Page
         System.Collections.Specialized.NameValueCollection coll = Request.ServerVariables;
         String[] arr1 = coll.AllKeys;
         for( int loop1 = 0; loop1 < arr1.Length; loop1++ ) {
-            lblInfo.Text += "	<tr><td class=\"e\">" + arr1[loop1] + "</td><td class=\"v\">" + coll[loop1] + "</td></tr>";
+            lblInfo.Text += "	<tr><td class=\"e\">" + Server.HtmlEncode(arr1[loop1]) + "</td><td class=\"v\">" + Server.HtmlEncode(coll[loop1]) + "</td></tr>";
         }
         lblInfo.Text += "</table><br />";
 
