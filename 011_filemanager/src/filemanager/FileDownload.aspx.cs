@@ -67,7 +67,7 @@ public class filemanager_FileDownload : System.Web.UI.Page
             else
             {
                 Label1.Text = "File Not Found.";
-                Label1.Text += "<br>FileName: " + filepath; 
+                Label1.Text += "<br>FileName: " + HttpUtility.HtmlEncode(System.IO.Path.GetFileName(filepath)); 
                 Label1.Text += "<br>FileExists: " + System.IO.File.Exists(filepath);
             } //end else file exists
         } //end if filePath
