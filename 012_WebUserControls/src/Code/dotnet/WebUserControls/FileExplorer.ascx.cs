@@ -104,6 +104,11 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 			if (sZip != null)
 			{
 				Zip.ZipUtils zU = new Zip.ZipUtils();
+				if (!IsUnderRoot(path, path + sZip  + directorySeparatorChar + Request.Params["ZipFile"]))
+				{
+					message.Text = "Invalid Path";
+					return;
+				}
 				zU.CreateZipFile(path + sZip  + directorySeparatorChar + Request.Params["ZipFile"]);
 				Response.Redirect(sUrl + "?Path=" + sZip);
 
@@ -112,6 +117,11 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 			if (sUnZip != null)
 			{
 				Zip.ZipUtils zU = new Zip.ZipUtils();
+				if (!IsUnderRoot(path, path + sUnZip + directorySeparatorChar + Request.Params["ZipFile"]) || !IsUnderRoot(path, path + sUnZip))
+				{
+					message.Text = "Invalid Path";
+					return;
+				}
 				zU.ExtractZipFile(path + sUnZip + directorySeparatorChar + Request.Params["ZipFile"],path + sUnZip,(Zip.FilterEntryMethod)null);
 				Response.Redirect(sUrl + "?Path=" + sUnZip);
 			}
@@ -135,7 +145,7 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 				return;
 			}
 
-			if (!currentDir.StartsWith(path)) 
+			if (!IsUnderRoot(path, currentDir)) 
 			{
 				message.Text = "Invalid Path";
 				return;
@@ -289,6 +299,14 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 		}
 		else
 			return true;
+	}
+
+	private bool IsUnderRoot(string root, string candidate)
+	{
+		string full = Path.GetFullPath(candidate);
+		string rootTrimmed = root.TrimEnd(directorySeparatorChar);
+		return full.Equals(rootTrimmed, StringComparison.Ordinal)
+			|| full.StartsWith(rootTrimmed + directorySeparatorChar, StringComparison.Ordinal);
 	}
 	#endregion
 
