@@ -213,6 +213,14 @@ public class UserImportSync
     }
 
     /**************
+     * The encoding that the list names; a name that the runtime lacks reads as UTF-8.
+    **************/
+    public static Encoding getEncoding(string encoding)
+    {
+        try { return Encoding.GetEncoding(encoding); } catch (Exception) { return Encoding.UTF8; }
+    }
+
+    /**************
      * This function will retrieve the 1st line of the data file, and will perform any encoding
      * and conversion necessary.
     **************/
@@ -222,9 +230,7 @@ public class UserImportSync
         StreamReader fileReader = null;
         try
         {
-            System.Text.Encoding fileEncoding = System.Text.Encoding.UTF8;   // a name of the list that the runtime lacks reads as UTF-8, as the import does
-            try { fileEncoding = System.Text.Encoding.GetEncoding(encoding); } catch (Exception) { }
-            fileReader = new StreamReader(fileName, fileEncoding);
+            fileReader = new StreamReader(fileName, getEncoding(encoding));
             if (fileReader != null)
             {
                 firstLine = fileReader.ReadLine();

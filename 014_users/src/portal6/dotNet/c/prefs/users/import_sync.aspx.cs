@@ -65,7 +65,7 @@ partial class dotNet_c_prefs_users_import_sync : System.Web.UI.Page
         Hashtable   fieldMap  = UserImportSync.saveMapping("Wizard1$",Request);
         DateTime    syncDate  = DateTime.UtcNow;
         syncDate              = new DateTime(syncDate.Year,syncDate.Month,syncDate.Day,syncDate.Hour,syncDate.Minute,syncDate.Second);
-        StreamReader reader   = new StreamReader(ViewState["filePath"].ToString());
+        StreamReader reader   = new StreamReader(ViewState["filePath"].ToString(),UserImportSync.getEncoding(encodingList.SelectedValue));
         string    reportFile  = UserImportSync.getReportFileName(syncDate);
         StreamWriter writer   = UserImportSync.startReportFile(reportFile,syncDate);
         int       lineCount   = 1;
