@@ -19,12 +19,13 @@ public partial class test : System.Web.UI.Page, System.Web.SessionState.IRequire
         {
             int endSection = iniContents.IndexOf("[", idx + section.Length);
             if (endSection == -1)
-                endSection = iniContents.Length - 1;
+                endSection = iniContents.Length;
             string sect = iniContents.Substring(idx, endSection - idx);
             int keyIdx = sect.IndexOf(key + "=");
             if (keyIdx == -1)
                 return value;
-            int nl = sect.IndexOf('\r', keyIdx) - keyIdx - key.Length - 1;
+            int cr = sect.IndexOf('\r', keyIdx);
+            int nl = (cr == -1 ? sect.Length : cr) - keyIdx - key.Length - 1;
             if (nl != 0)
                 value = sect.Substring(keyIdx + key.Length + 1, nl);
         }
