@@ -57,7 +57,7 @@ public static class ResourceManager
         {
             Hashtable resource = new Hashtable();
 
-            LoadResource(resource, currentCulture, cacheKey);
+            LoadResource(resource, defaultCulture, cacheKey);
 
             if (defaultCulture != currentCulture)
             {
