@@ -455,9 +455,9 @@ CREATE TABLE IF NOT EXISTS `xUsersUsers` (
 --   Title, Version, Status, DateApproved, DateExpire, DaysIn*        -> only v_Documents
 --   DateRead                                                        -> only v_Readers
 --   DocumentID / DepartmentID / UserID are always qualified by the queries.
--- Readers: App_Code/PoliciesDueReport.cs, ppm_proto/app_code/Reports/PoliciesDueTitlesReport.cs,
---   MelveVo/Reports/DocumentsApprovedDate.cs, App_Code/RequiredRead.cs,
---   031_.../reports_documents_approval_time/Default.aspx.cs, 005_part/src/App_Web_default.aspx.cdcab7d2.1.cs,
+-- Readers: src/EVVOZO/Reports/PoliciesDueReport.cs, PoliciesDueTitlesReport.cs,
+--   DocumentsApprovedDate.cs, RequiredRead.cs,
+--   src/c_reports_r_Documents_Stats_Default.aspx.cs, src/App_Web_default.aspx.cdcab7d2.1.cs,
 --   and the report stubs doing 'SELECT DateApproved FROM v_Documents'.
 -- ---------------------------------------------------------------------------------------------
 

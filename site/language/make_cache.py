@@ -6,7 +6,7 @@ Blank lines and lines starting with '#' are ignored. The text is kept
 exactly as written (including leading spaces); only the line ending is removed.
 
 english.Cache is the binary file read by ResourceManager.loadCache
-(033_Lg/src/Lg/ResourceManager.cs):
+(Globalization/src/Lg/ResourceManager.cs):
   - a 25-byte header (ignored by the reader; 25 spaces here),
   - one record of column names (read and discarded),
   - then records up to the end of the file.
