@@ -457,7 +457,7 @@ CREATE TABLE IF NOT EXISTS `xUsersUsers` (
 --   DocumentID / DepartmentID / UserID are always qualified by the queries.
 -- Readers: src/EVVOZO/Reports/PoliciesDueReport.cs, PoliciesDueTitlesReport.cs,
 --   DocumentsApprovedDate.cs, RequiredRead.cs,
---   src/c_reports_r_Documents_Stats_Default.aspx.cs, src/App_Web_default.aspx.cdcab7d2.1.cs,
+--   src/c_reports_r_Documents_Stats_Default.aspx.cs, src/c_reports_r_Policies_Due_Default.aspx.cs,
 --   and the report stubs doing 'SELECT DateApproved FROM v_Documents'.
 -- ---------------------------------------------------------------------------------------------
 
