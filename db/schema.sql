@@ -1,6 +1,6 @@
 -- EVVOZO database schema for MariaDB 10.11 / MySQL (dbType "mysql", MySql.Data 8.0.31)
 --
--- Derived from the SQL strings and generated DAL classes (see /work/shared/notes/schema.md).
+-- Derived from the SQL strings and generated DAL classes.
 -- Conventions (they matter for the generated C# code):
 --   * Table names are case-sensitive on Linux (lower_case_table_names=0): keep the exact case.
 --   * C# int      -> INT (signed; UNSIGNED/BIGINT come back as UInt32/Int64 and break (int) unboxing)
