@@ -187,7 +187,7 @@ namespace EVVOZO.Dal
 				whereString+=String.Format(@"logID={0} and ",this.logID);
 			}
 			if(occuredDateTimeChanged){
-				whereString+=this.occuredDateTime.HasValue ? String.Format(@"occuredDateTime='{0}' and ",this.occuredDateTime.Value.ToString("yyyy-MM-dd HH:mm:ss",System.Globalization.CultureInfo.InvariantCulture)) : "occuredDateTime is null and ";
+				whereString+=this.occuredDateTime.HasValue ? String.Format(@"occuredDateTime={0} and ",DB.getDateFormat(this.occuredDateTime)) : "occuredDateTime is null and ";
 			}
 			if(relationshipChanged){
 				whereString+=String.Format(@"relationship='{0}' and ",quoteValue(this.relationship));

@@ -562,7 +562,7 @@ namespace EVVOZO.Dal
 				if (dateImported == null)
 					filter += "dateImported is null and ";
 				else
-					filter += string.Format("dateImported='{0}' and ", dateImported.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
+					filter += string.Format("dateImported={0} and ", DB.getDateFormat(dateImported));
 			}
 			
 			

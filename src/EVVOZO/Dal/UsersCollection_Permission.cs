@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
 using EVVOZO.Bll;
 
 namespace EVVOZO.Dal
@@ -55,7 +54,7 @@ namespace EVVOZO.Dal
 				}
 				else
 				{
-					filter += string.Format("dateImported='{0}' and ", dateImported.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
+					filter += string.Format("dateImported={0} and ", DB.getDateFormat(dateImported));
 				}
 			}
 			

@@ -87,7 +87,7 @@ namespace EVVOZO.Dal
 				whereClause+=String.Format("{1}={0} and ",this.childDocumentID, "childDocumentID");
 			}
 			if (this.occuredDateTimeChanged) {
-				whereClause+=this.occuredDateTime.HasValue ? String.Format("{1}='{0}' and ",this.occuredDateTime.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture), "occuredDateTime") : "occuredDateTime is null and ";
+				whereClause+=this.occuredDateTime.HasValue ? String.Format("{1}={0} and ",DB.getDateFormat(this.occuredDateTime), "occuredDateTime") : "occuredDateTime is null and ";
 			}
 			if (this.parentDocumentIDChanged) {
 				whereClause+=String.Format("{1}={0} and ",this.parentDocumentID, "parentDocumentID");
