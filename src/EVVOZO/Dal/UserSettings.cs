@@ -51,7 +51,6 @@ public class UserSettings{
 		this.settingName=settingName;
 		this.userID=userID;
 		loadData();
-		if(isNew){ settingNameChanged=true; userIDChanged=true; }
 	}
 	public UserSettings(){
 		isNew=true;
@@ -61,7 +60,7 @@ public class UserSettings{
 		string sql=string.Format("select UserSettings.PublicViewer,UserSettings.SettingName,UserSettings.SettingValue,UserSettings.UserID from UserSettings where {0}",whereClause);
 		DataSet ds=DB.getDataSet(sql);
 		assignClassVarsFromDataSet(ds);
-		cleanVars();
+		if(!isNew) cleanVars();
 	}
 	public void delete(){
 		string cmd=string.Format("delete from UserSettings where  settingName={0} and  userID={1} ",DB.fixQuotes(settingName),userID);

@@ -101,7 +101,7 @@ namespace EVVOZO.Dal
 			//
 			// Clean the class variables
 			//
-			cleanVars();
+			if(!isNew) cleanVars();
 		}
 		public void delete()
 		{
@@ -116,7 +116,7 @@ namespace EVVOZO.Dal
 				string variableList="";
 				string valueList="";
 
-				if(loggedInSessionIDChanged || loggedInSessionID!=null)
+				if(loggedInSessionIDChanged)
 				{
 					variableList+="loggedInSessionID,";
 					valueList+=string.Format("{0},",DB.fixQuotes(loggedInSessionID));
