@@ -105,6 +105,22 @@ namespace EVVOZO.Tests
         }
 
         [Fact]
+        public void PropertyTreeListsAnAlwaysReviewerWhoIsNoReviewer()
+        {
+            var reviewer = new Users();
+            reviewer.firstName = "Rita"; reviewer.lastName = "Reviewer " + data.Suffix; reviewer.deleted = false; reviewer.archived = false;
+            reviewer.alwaysReviewer = true; reviewer.isReviewer = false;
+            reviewer.save();
+            var home = new xUsersGroups();
+            home.userID = reviewer.userID; home.groupID = data.DepartmentID; home.groupTypeID = 1; home.type = "homedept";
+            home.save();
+            Site.Scalar(string.Format("INSERT INTO xDocumentsUsers (DocumentID, UserID, Type, ProcessLevel, InternalProcessNumber) VALUES ({0}, {1}, 'reviewer', 0, 0)",
+                data.FirstDocumentID, reviewer.userID));
+            string nodes = Site.Text(site.Get("/c/home/dotNet/propertyTreeData.aspx?siteid=1&status=approved&selArrangeBy=reviewer"));
+            Assert.Contains("|" + reviewer.userID + "|Reviewer " + data.Suffix + ", Rita|3|1^", nodes);
+        }
+
+        [Fact]
         public void DocumentListSortsPagesAndKeepsTheChosenColumns()
         {
             string path = List("selectedNode=" + data.DepartmentID);

@@ -479,9 +479,10 @@ namespace EVVOZO.Bll
 			}
 
 			EVVOZO.Dal.UsersCollection alwaysReviewers = new EVVOZO.Dal.UsersCollection();
-			navItemsCollection.deleted = false;
-			navItemsCollection.archived = false;
-			navItemsCollection.loadDataBySite(siteID);
+			alwaysReviewers.alwaysReviewer = true;
+			alwaysReviewers.deleted = false;
+			alwaysReviewers.archived = false;
+			alwaysReviewers.loadDataBySite(siteID);
 
 			foreach (UsersEntity navItem in alwaysReviewers.getArrayList())
 			{
