@@ -116,5 +116,27 @@ namespace EVVOZO.Tests
             var rows = new RequiredRead().getData().Tables[0].Rows.Cast<DataRow>();
             Assert.Contains(rows, r => (string)r["Title"] == "Read policy " + Unique);
         }
+
+        [Theory]
+        [InlineData(typeof(DocumentsReadTitle), "setdocIDs")]
+        [InlineData(typeof(DocumentsInApproval), "setdocIDs")]
+        [InlineData(typeof(DocumentsInReview), "setdocIDs")]
+        [InlineData(typeof(DocumentsProperties), "setdocIDs")]
+        [InlineData(typeof(DocumentsReadUser), "setuserIDs")]
+        public void ReportsOfChosenDocumentsOrReadersReturnOnlyTheirDocuments(Type report, string setIDs)
+        {
+            int dept;
+            int reader = AddOwner("Chosen" + report.Name + Unique, out dept);
+            int doc = AddDocument(reader, "Chosen policy", 100);
+            AddDocument(reader, "Other policy", 100);
+            Site.Scalar("UPDATE Documents SET DateApproved = '2026-02-03' WHERE DocumentID = " + doc);
+            Site.Scalar(string.Format("INSERT INTO xDocumentsUsers (DocumentID, UserID, Type, ProcessLevel, InternalProcessNumber, OccuredDateTime) " +
+                "VALUES ({0}, {1}, 'readdone', 0, 0, UTC_TIMESTAMP())", doc, reader));
+            AppContext.Enter();
+            object instance = Activator.CreateInstance(report);
+            report.GetMethod(setIDs).Invoke(instance, new object[] { (setIDs == "setuserIDs" ? reader : doc).ToString() });
+            var rows = ((DataSet)report.GetMethod("getData").Invoke(instance, null)).Tables[0].Rows.Cast<DataRow>();
+            Assert.Equal(new DateTime(2026, 2, 3), Convert.ToDateTime(Assert.Single(rows)["DateApproved"]));
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace EVVOZO.Reports
         {
 
             DataSet ds = new DataSet();
-            string qry = (@"SELECT DateApproved FROM v_Documents");
+            string qry = (@"SELECT DateApproved FROM v_Documents WHERE DocumentID IN (" + System.Text.RegularExpressions.Regex.Replace(docIDs ?? "", @"[^\d,]", "") + ")");
             ds = DB.getDataSet(qry);
             return ds;//return the data set
         }

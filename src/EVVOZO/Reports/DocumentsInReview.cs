@@ -40,7 +40,7 @@ namespace EVVOZO.Reports
         public DataSet getData()
         {
             DataSet ds = new DataSet();
-            string sql = "SELECT DateApproved FROM v_Documents";
+            string sql = "SELECT DateApproved FROM v_Documents WHERE DocumentID IN (" + System.Text.RegularExpressions.Regex.Replace(docIDs ?? "", @"[^\d,]", "") + ")";
             ds = DB.getDataSet(sql);
             return ds;
         }

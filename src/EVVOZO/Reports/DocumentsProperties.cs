@@ -28,7 +28,7 @@ namespace EVVOZO.Reports
         {
             DataSet ds = new DataSet();
 
-            String sql = "SELECT DateApproved FROM v_Documents";
+            String sql = "SELECT DateApproved FROM v_Documents WHERE DocumentID IN (" + System.Text.RegularExpressions.Regex.Replace(docIDs ?? "", @"[^\d,]", "") + ")";
             ds = DB.getDataSet(sql);
 
             return ds;

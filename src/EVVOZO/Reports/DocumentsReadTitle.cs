@@ -31,7 +31,7 @@ namespace EVVOZO.Reports
         {
             DataSet a = new DataSet();
             string sql;
-            sql = "SELECT DateApproved FROM v_Documents";
+            sql = "SELECT DateApproved FROM v_Documents WHERE DocumentID IN (" + System.Text.RegularExpressions.Regex.Replace(docIDs ?? "", @"[^\d,]", "") + ")";
             a = DB.getDataSet(sql);
             return a;
         }

@@ -37,7 +37,7 @@ namespace EVVOZO.Reports
         public DataSet getData()
         {
             DataSet ds = new DataSet();
-            string sql = "SELECT DateApproved FROM v_Documents";
+            string sql = "SELECT DateApproved FROM v_Documents INNER JOIN v_Readers ON v_Readers.DocumentID = v_Documents.DocumentID WHERE DateRead IS NOT NULL AND v_Readers.UserID IN (" + System.Text.RegularExpressions.Regex.Replace(userIDs ?? "", @"[^\d,]", "") + ")";
             ds = DB.getDataSet(sql);
             return ds;
         }
