@@ -166,5 +166,37 @@ namespace EVVOZO.Tests
             new sessions("s1", "userID").delete();
             Assert.Null(new sessions("s1", "userID").varValue);
         }
+
+        // A user and a document that each join two rows of every table below; a joined row loads the first row of the order it is given.
+        [Theory]
+        [InlineData(typeof(xDocumentsDocuments_Documents_ChildDocumentID), "Documents_documentID", "xDocumentsDocuments.parentDocumentID", "xDocumentsDocuments_parentDocumentID")]
+        [InlineData(typeof(xUsersUsers_Users_ParentUserID), "Users_userID", "xUsersUsers.childUserID", "xUsersUsers_childUserID")]
+        [InlineData(typeof(Log_Users_UserID1), "Users_userID", "Log.logID", "Log_logID")]
+        [InlineData(typeof(Log_Users_UserID2), "Users_userID", "Log.logID", "Log_logID")]
+        [InlineData(typeof(QuizAttempts_Users_UserID), "Users_userID", "QuizAttempts.quizAttemptID", "QuizAttempts_quizAttemptID")]
+        [InlineData(typeof(xDocumentsUsers_Users_UserID), "Users_userID", "xDocumentsUsers.documentID", "xDocumentsUsers_documentID")]
+        [InlineData(typeof(DocumentData_Documents_DocumentID), "Documents_documentID", "DocumentData.segmentID", "DocumentData_segmentID")]
+        [InlineData(typeof(UserPasswordHistory_Users_UserID), "Users_userID", "UserPasswordHistory.passwordHistoryID", "UserPasswordHistory_passwordHistoryID")]
+        public void JoinedRowLoadsTheFirstRowOfTheGivenOrder(Type joined, string filter, string orderByField, string key)
+        {
+            int user = Convert.ToInt32(Site.Scalar("INSERT INTO Users (FirstName, LastName, Deleted) VALUES ('Sorted', 'Rows', 0); SELECT LAST_INSERT_ID()"));
+            int doc = Convert.ToInt32(Site.Scalar("INSERT INTO Documents (Title, OwnerUserID) VALUES ('Sorted rows', 1); SELECT LAST_INSERT_ID()"));
+            foreach (int n in new[] { 1, 2 })
+                Site.Scalar(string.Format("INSERT INTO xDocumentsDocuments (ChildDocumentID, ParentDocumentID, Type) VALUES ({1}, {2}, 'child'); " +
+                    "INSERT INTO xUsersUsers (ChildUserID, ParentUserID, Type) VALUES ({2}, {0}, 'supervisor'); " +
+                    "INSERT INTO Log (Action, UserID1, UserID2) VALUES ('sorted', {0}, {0}); " +
+                    "INSERT INTO QuizAttempts (UserID) VALUES ({0}); " +
+                    "INSERT INTO xDocumentsUsers (DocumentID, InternalProcessNumber, ProcessLevel, Type, UserID) VALUES ({2}, 0, 0, 'readdone', {0}); " +
+                    "INSERT INTO DocumentData (DocumentID, SegmentID) VALUES ({1}, {2}); " +
+                    "INSERT INTO UserPasswordHistory (LastPassword, UserID) VALUES ('sorted', {0})", user, doc, n));
+            Func<string, int> load = direction =>
+            {
+                object row = Activator.CreateInstance(joined);
+                joined.GetProperty(filter).SetValue(row, filter.StartsWith("Users") ? user : doc);
+                joined.GetMethod("loadData", new[] { typeof(string) }).Invoke(row, new object[] { orderByField + direction });
+                return (int)joined.GetProperty(key).GetValue(row);
+            };
+            Assert.True(load(" desc") > load(" asc"));
+        }
     }
 }

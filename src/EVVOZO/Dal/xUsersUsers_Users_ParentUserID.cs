@@ -552,6 +552,9 @@ namespace EVVOZO.Dal
 			if (whereSql.Length>4){
 				whereSql=" where " + whereSql.Substring(0,whereSql.Length-4);
 			}
+			if (!string.IsNullOrEmpty(orderByField)){
+				whereSql+=" order by " + orderByField;
+			}
 			string sql=String.Format("select xUsersUsers.childUserID as xUsersUsers_childUserID,xUsersUsers.parentUserID as xUsersUsers_parentUserID,xUsersUsers.type as xUsersUsers_type,Users.alwaysApprover as Users_alwaysApprover,Users.alwaysReviewer as Users_alwaysReviewer,Users.archived as Users_archived,Users.changePasswordAuthString as Users_changePasswordAuthString,Users.customUniqueID as Users_customUniqueID,Users.dateFormat as Users_dateFormat,Users.dateImported as Users_dateImported,Users.defaultFilter as Users_defaultFilter,Users.defaultSort as Users_defaultSort,Users.deleted as Users_deleted,Users.email as Users_email,Users.failedLoginCt as Users_failedLoginCt,Users.failedLoginDateTime as Users_failedLoginDateTime,Users.firstName as Users_firstName,Users.inactive as Users_inactive,Users.isApprover as Users_isApprover,Users.isDocumentOwner as Users_isDocumentOwner,Users.isLoggedIn as Users_isLoggedIn,Users.isReviewer as Users_isReviewer,Users.languageCode as Users_languageCode,Users.lastName as Users_lastName,Users.lastPasswordUpdated as Users_lastPasswordUpdated,Users.lockout as Users_lockout,Users.loggedInSessionID as Users_loggedInSessionID,Users.loginDateTime as Users_loginDateTime,Users.manualInput as Users_manualInput,Users.middleName as Users_middleName,Users.pageAccessDateTime as Users_pageAccessDateTime,Users.password as Users_password,Users.reminderEmailSent as Users_reminderEmailSent,Users.timeFormat as Users_timeFormat,Users.timeZone as Users_timeZone,Users.titleChanged as Users_titleChanged,Users.userID as Users_userID,Users.username as Users_username from xUsersUsers inner join Users on xUsersUsers.ParentUserID = Users.UserID {0}", whereSql);
 			DataSet ds=DB.getDataSet(sql);
 			if (ds.Tables["ds"].Rows.Count>0) {
