@@ -144,7 +144,7 @@ public class AdvSearch
         ////Add results to the searchResults ArrayList
         foreach (DataRow row in ds.Tables[0].Rows)
         {
-            string title = (string)row["Title"];
+            string title = HttpUtility.HtmlEncode((string)row["Title"]);
 
             string refNumber = row["RefNumInt"].ToString();
             if (row["RefNumPre"] != DBNull.Value)
@@ -181,13 +181,13 @@ public class AdvSearch
 
             string keywords = "";
             if (row["Keywords"] != DBNull.Value)
-                keywords = (string)row["Keywords"];
+                keywords = HttpUtility.HtmlEncode((string)row["Keywords"]);
 
             int totalRank = int.Parse(row["TotalRank"].ToString());
 
             string summary = "";
             if (row["DataText"] != DBNull.Value)
-                summary = parseSummary(searchWords, cleanSummary((string)row["DataText"]));
+                summary = parseSummary(searchWords, HttpUtility.HtmlEncode(cleanSummary((string)row["DataText"])));
 
             if (searchFields[0] != "")
                 title = highlight(searchWords, title);
