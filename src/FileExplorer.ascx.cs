@@ -75,7 +75,7 @@ public class dotNet_WebUserControls_FileExplorer : System.Web.UI.UserControl
 
 		string sUrl = Request.Path;
 		string[] PathInfo = new string[2];
-		PathInfo = RootPath.Split(']','1');
+		PathInfo = RootPath.Split(']');
 		PathInfo[0] = PathInfo[0].TrimStart('[','1');
 		PathInfo[0] = PathInfo[0].ToLower();
 
